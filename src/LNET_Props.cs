@@ -1365,7 +1365,7 @@ namespace TELNOTEC {
 				bool mRsBus = CommandStation.Instance.rsbus.ContainsContact(bitAddress + index);
 				bool mLnNet = contactSet.Bus[index] == ContactSet.BUS_t.lnet;
 				bool mRc = contactSet.Bus[index] == ContactSet.BUS_t.RC;
-				string tootTip = (bitAddress + index + 1).ToString() + (contactSet.Bus[index] == ContactSet.BUS_t.undefined ? "" : " last set by ");
+				string tootTip = (bitAddress + index + 1).ToString() + (contactSet.Bus[index] == ContactSet.BUS_t.none ? "" : " last set by ");
 				switch (contactSet.Bus[index]) {
 					case ContactSet.BUS_t.s88: tootTip += "s88-Bus,";break;
 					case ContactSet.BUS_t.lnet: tootTip += "LocoNet,"; break;

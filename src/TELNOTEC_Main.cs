@@ -7,7 +7,6 @@ namespace TELNOTEC
     using System.Media;
     using System.Windows.Forms;
     using System.Xml.Serialization;
-    using TurnTableInterface;
 
     public class TELNOTEC_Main : Form
     {
@@ -239,7 +238,7 @@ namespace TELNOTEC
             this.TELNOTEC_Label = new HoverLabel();
             this.USB_Label = new HoverLabel();
             this.LNET_T_Label = new HoverLabel();
-            this.commandStationBindingSource.BeginInit();
+            ((ISupportInitialize)this.commandStationBindingSource).BeginInit();
             base.SuspendLayout();
             this.StatusImageList.ImageStream = (ImageListStreamer) manager.GetObject("StatusImageList.ImageStream");
             this.StatusImageList.TransparentColor = Color.Transparent;
@@ -468,7 +467,7 @@ namespace TELNOTEC
             this.MouseDown += new MouseEventHandler(this.OnMouseDown);
             this.MouseMove += new MouseEventHandler(this.OnMouseMove);
             this.MouseUp += new MouseEventHandler(this.OnMouseUp);
-            this.commandStationBindingSource.EndInit();
+            ((ISupportInitialize)this.commandStationBindingSource).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
         }

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using HSDRVCOMM;
 
 namespace TELNOTEC {
 	public partial class TurnTableBridgeControllerAccel : TurnTableBridgeControllerBase {

@@ -216,7 +216,7 @@ namespace TELNOTEC
             CommandStation.Instance.tt.TurnTableType = (TurntablePanel.TurnTableMake)TableType.SelectedIndex;
             SetS88ContactCount();
 
-            mMode.Visible = CommandStation.Instance.tt.TurnTableType == TurntablePanel.TurnTableMake.Märklin
+            mMode.Visible = CommandStation.Instance.tt.TurnTableType == TurntablePanel.TurnTableMake.Custom
                || CommandStation.Instance.tt.TurnTableType == TurntablePanel.TurnTableMake.Fleischmann_H0
                || CommandStation.Instance.tt.TurnTableType == TurntablePanel.TurnTableMake.Roco_H0
                || CommandStation.Instance.tt.TurnTableType == TurntablePanel.TurnTableMake.Marklin;

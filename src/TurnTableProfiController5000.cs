@@ -3,7 +3,6 @@ namespace TELNOTEC
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using LocoNetHardware;
     using System.Runtime.CompilerServices;
 
     public class TurnTableProfiController5000 : TurnTableProfiControllerBase

@@ -2,8 +2,6 @@
 
 using System.ComponentModel;
 using System.Windows.Forms;
-using Anticlockwise;
-using TELNOTEC.Classes;
 
 #endregion
 
@@ -37,7 +35,7 @@ namespace TELNOTEC
                 new Binding(
                     nameof(SensorMode.SelectedIndex),
                     TurntableBindingSource,
-                    nameof(TheTurnTable.BridgeMotorSensorMode),
+                    nameof(TurnTable.BridgeMotorSensorMode),
                     true,
                     DataSourceUpdateMode.OnPropertyChanged));
             // Sets the selection from the command station's turntable as well as through the

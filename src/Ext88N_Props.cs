@@ -312,7 +312,7 @@ namespace TELNOTEC
         // top. The white and blue selection colours keep the type and base cells from looking
         // highlighted. CellEndEdit restores all of this from lastWidth and lastHeight.
         lastWidth = ModuleConfigGrid.Columns[1].Width;
-        ModuleConfigGrid.Columns[1].Width = 0;
+        ModuleConfigGrid.Columns[1].Width = ModuleConfigGrid.Columns[1].MinimumWidth;
         lastHeight = ModuleConfigGrid.Rows[e.RowIndex].Height;
         ModuleConfigGrid.Rows[e.RowIndex].Height = ModuleConfigGrid.Height-ModuleConfigGrid.ColumnHeadersHeight-lastHeight;
         ModuleConfigGrid.ScrollBars = ScrollBars.None;

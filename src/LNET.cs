@@ -85,7 +85,7 @@ namespace TELNOTEC {
         /// Held as decimal, so values like 0.1M are kept exactly, with no binary rounding; see the
         /// setter for how scale affects the change check.
         /// </summary>
-        private decimal _Comparator_Tuning = 0;
+        private decimal _Comparator_Tuning = 1.1M;
         public decimal Comparator_Tuning {
             get {
                 return this._Comparator_Tuning;

@@ -10,8 +10,10 @@ using Turning = TELNOTEC.TurntablePictureBox.BridgeTurning;
 namespace TELNOTEC.Tests
 {
     /// <summary>
-    /// The picture box in demo. Needs an X display: run under xvfb-run -a.
+    /// The picture box in demo. Needs an X display: run under xvfb-run -a. Status events and demo
+    /// mode are global, so these share the collection of the tests that connect a unit.
     /// </summary>
+    [Collection("CommandStation")]
     public class TurntablePictureBoxTests
     {
         /// <summary>
@@ -22,6 +24,8 @@ namespace TELNOTEC.Tests
             public Box(params float[] angles)
             {
                 Size = new Size(426, 426);
+                // Mono runs a timer only on a thread that has a message queue; a handle makes one.
+                CreateHandle();
                 RotationStep = RotationStepSlow = RotationStepLow = 10;
                 for (int i = 0; i < angles.Length; i++)
                     ExitEntries.Add(new ExitEntry { Angle = angles[i], Position = i + 1 });

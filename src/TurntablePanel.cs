@@ -111,6 +111,7 @@ namespace TELNOTEC
             CommandStation.Instance.tt.LoadStateFromRegistry();
             // Both angles take the stored value, so after loading the bridge's current and target
             // angle are equal.
+            CommandStation.Instance.tt.CurrentAngle = CommandStation.Instance.tt.RotationAngle;
             TurnTable.RotationAngle = TurnTable.CurrentAngle = CommandStation.Instance.tt.RotationAngle;
             CommandStation.Instance.tt.Initialized = true;
         }

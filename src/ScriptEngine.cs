@@ -201,8 +201,10 @@ namespace TELNOTEC
                     // The exact text must come back within 2000 ms, or USBError is thrown; Execute
                     // then queues an ON USBError event if the script declares one, and otherwise
                     // logs it.
-                    bool echoed = echoEvent.WaitOne(2000, true);
-                    Monitor.Enter(echoEvent);
+                    bool echoed = false;
+                    // Also taken again when Stop interrupts the wait.
+                    try { echoed = echoEvent.WaitOne(2000, true); }
+                    finally { Monitor.Enter(echoEvent); }
                     echoMessage = null;
                     if (echoed == false)
                         throw new USBError("No echo from " + CommandStation.Instance.ConnectVia.ToString() + " received");

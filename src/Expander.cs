@@ -106,6 +106,15 @@ namespace TELNOTEC
         }
 
         /// <summary>
+        /// Runs before OnLoad, where subclasses fill their binding sources.
+        /// </summary>
+        protected override void OnCreateControl()
+        {
+            ControlTags.Prepare(this);
+            base.OnCreateControl();
+        }
+
+        /// <summary>
         /// Subclasses fill their binding sources before they call this.
         /// </summary>
         protected override void OnLoad(EventArgs e)
@@ -132,6 +141,7 @@ namespace TELNOTEC
             {
                 SetHeight();
                 ControlTags.ReadValues(this, typeof(Expander));
+                ControlTags.Refresh(this);
             }
         }
 

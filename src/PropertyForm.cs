@@ -34,6 +34,13 @@ namespace TELNOTEC
         private bool _IsDirty = false;
         private bool _HasApplyButton = true;
 
+        static PropertyForm()
+        {
+            // Mono's bindings do not follow the model's PropertyChanged, so the bound controls are
+            // read again after each change (see ControlTags.Refresh).
+            CommandStation.PropertyChanging += changing => { if (!changing) ControlTags.ScheduleRefresh(); };
+        }
+
         public PropertyForm()
         {
             InitializeComponent();
@@ -130,6 +137,15 @@ namespace TELNOTEC
             Hide();
         }
 
+        /// <summary>
+        /// Runs before OnLoad, where subclasses fill their binding sources.
+        /// </summary>
+        protected override void OnCreateControl()
+        {
+            ControlTags.Prepare(this);
+            base.OnCreateControl();
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
@@ -140,7 +156,11 @@ namespace TELNOTEC
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
-            if (Visible) ControlTags.ReadValues(this, typeof(PropertyForm));
+            if (Visible)
+            {
+                ControlTags.ReadValues(this, typeof(PropertyForm));
+                ControlTags.Refresh(this);
+            }
         }
 
         /// <summary>
@@ -179,8 +199,9 @@ namespace TELNOTEC
         }
 
         /// <summary>
-        /// Default layout. The subclasses' resources move and size these controls; none is
-        /// anchored or docked, because some subclasses also move them by hand.
+        /// Default layout. The subclasses' resources move and size these controls. Button_Panel
+        /// keeps to the bottom and its buttons to the right of any window size; a subclass that
+        /// moves the buttons by hand anchors them to the left in its resources.
         /// </summary>
         private void InitializeComponent()
         {
@@ -234,12 +255,14 @@ namespace TELNOTEC
             // 
             this.Button_Panel.Controls.Add(this.Apply_Button);
             this.Button_Panel.Controls.Add(this.Cancel_Button);
+            this.Button_Panel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.Button_Panel.Location = new System.Drawing.Point(0, 254);
             this.Button_Panel.Name = "Button_Panel";
             this.Button_Panel.Size = new System.Drawing.Size(400, 46);
             // 
             // Apply_Button
             // 
+            this.Apply_Button.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.Apply_Button.BackColor = System.Drawing.Color.RoyalBlue;
             this.Apply_Button.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Apply_Button.ForeColor = System.Drawing.Color.White;
@@ -252,6 +275,7 @@ namespace TELNOTEC
             // 
             // Cancel_Button
             // 
+            this.Cancel_Button.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.Cancel_Button.BackColor = System.Drawing.Color.RoyalBlue;
             this.Cancel_Button.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Cancel_Button.ForeColor = System.Drawing.Color.White;
@@ -289,7 +313,8 @@ namespace TELNOTEC
     /// subclass declares. A value change in a focused control marks its owner dirty, unless the
     /// control's Tag contains "NotDirty". A bound input control whose Tag does not contain
     /// "Update" gets ControlUpdateMode.Never, so it shows the data only when ReadValues reads it,
-    /// that is whenever the owner becomes visible.
+    /// that is whenever the owner becomes visible. It also makes the bindings behave as on .NET
+    /// where Mono's differ (Prepare, Refresh).
     /// </summary>
     internal static class ControlTags
     {
@@ -363,6 +388,88 @@ namespace TELNOTEC
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Set while a Refresh is queued.
+        /// </summary>
+        private static bool refreshPending = false;
+
+        private static readonly bool isMono = Type.GetType("Mono.Runtime") != null;
+
+        /// <summary>
+        /// Makes every binding below root keep the control's value where .NET's binding would
+        /// leave it unchanged but Mono's changes it or throws: a ComboBox SelectedItem that is not
+        /// one of its items, or a NumericUpDown value outside its range. Called before the
+        /// owner's binding sources get their items.
+        /// </summary>
+        internal static void Prepare(Control root)
+        {
+            // Mono draws the right-aligned text of an up-down control outside its box.
+            if (isMono && root is UpDownBase && (root as UpDownBase).TextAlign == HorizontalAlignment.Right)
+                (root as UpDownBase).TextAlign = HorizontalAlignment.Left;
+            foreach (Binding b in root.DataBindings)
+            {
+                b.Format -= KeepValue;
+                b.Format += KeepValue;
+            }
+            foreach (Control ctrl in root.Controls) Prepare(ctrl);
+        }
+
+        private static void KeepValue(object sender, ConvertEventArgs e)
+        {
+            Binding b = (Binding)sender;
+            ComboBox combo = b.Control as ComboBox;
+            NumericUpDown nud = b.Control as NumericUpDown;
+            if (combo != null && b.PropertyName == "SelectedItem" && e.Value != null && !combo.Items.Contains(e.Value))
+            {
+                e.Value = combo.SelectedItem;
+            }
+            else if (nud != null && b.PropertyName == "Value" && e.Value is IConvertible && !(e.Value is string))
+            {
+                decimal value = Convert.ToDecimal(e.Value);
+                if (value < nud.Minimum || value > nud.Maximum) e.Value = nud.Value;
+            }
+        }
+
+        /// <summary>
+        /// Queues one Refresh of the visible windows, for a model change made on their UI
+        /// thread; further changes before it runs are covered by the same Refresh.
+        /// </summary>
+        internal static void ScheduleRefresh()
+        {
+            if (refreshPending || Application.OpenForms.Count == 0) return;
+            Form first = Application.OpenForms[0];
+            if (!first.IsHandleCreated || first.InvokeRequired) return;
+            refreshPending = true;
+            first.BeginInvoke(new MethodInvoker(delegate
+            {
+                refreshPending = false;
+                foreach (Form form in Application.OpenForms)
+                    if (form.Visible && !form.InvokeRequired) Refresh(form);
+            }));
+        }
+
+        /// <summary>
+        /// Reads the model into root and the controls below it, for the bindings that follow the
+        /// model's changes (as .NET's bindings do by themselves). An input control that has the
+        /// focus is left as the user is editing it.
+        /// </summary>
+        internal static void Refresh(Control root)
+        {
+            if (!(root.ContainsFocus && (root is TextBoxBase || root is UpDownBase || root is ComboBox)))
+            {
+                foreach (Binding b in root.DataBindings)
+                {
+                    if (b.IsBinding && b.ControlUpdateMode == ControlUpdateMode.OnPropertyChanged && b.BindingManagerBase.Count > 0)
+                    {
+                        b.Format -= KeepValue;
+                        b.Format += KeepValue;
+                        b.ReadValue();
+                    }
+                }
+            }
+            foreach (Control ctrl in root.Controls) Refresh(ctrl);
         }
 
         internal static void ReadValues(Control owner, Type baseType)

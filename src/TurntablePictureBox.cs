@@ -142,7 +142,6 @@ namespace TELNOTEC
         BridgeTurning turning = BridgeTurning.Off;
         BridgeSpeed? reportedSpeed;
         Bitmap background;
-        BindingSource source;
 
         public TurntablePictureBox()
         {
@@ -156,7 +155,6 @@ namespace TELNOTEC
             BridgeSignalRR = new BridgeSignal();
             turnTimer.Tick += new EventHandler(TurnTimer_Tick);
             CommandStation.Instance.TurnTableStatusChanged += new CommandStation.TurnTableStatusEventHandler(Instance_TurnTableStatusChanged);
-            DataBindings.CollectionChanged += new CollectionChangeEventHandler(DataBindings_CollectionChanged);
         }
 
         protected override void Dispose(bool disposing)
@@ -376,29 +374,6 @@ namespace TELNOTEC
         void Part_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             Invalidate();
-        }
-
-        /// <summary>
-        /// Mono's bindings do not pass the model's own changes on to the control (the model's
-        /// EmergencyStop and ShowPolarity change from outside), though the binding source reports
-        /// them; the box then reads the bindings of the changed property itself.
-        /// </summary>
-        void DataBindings_CollectionChanged(object sender, CollectionChangeEventArgs e)
-        {
-            Binding binding = e.Element as Binding;
-            if (source != null || binding == null || !(binding.DataSource is BindingSource))
-                return;
-            source = (BindingSource)binding.DataSource;
-            source.ListChanged += new ListChangedEventHandler(Source_ListChanged);
-        }
-
-        void Source_ListChanged(object sender, ListChangedEventArgs e)
-        {
-            if (e.ListChangedType != ListChangedType.ItemChanged || e.PropertyDescriptor == null)
-                return;
-            foreach (Binding binding in DataBindings)
-                if (binding.IsBinding && binding.BindingMemberInfo.BindingField == e.PropertyDescriptor.Name)
-                    binding.ReadValue();
         }
 
         #endregion Properties

@@ -124,23 +124,6 @@ namespace TELNOTEC.Tests
         }
 
         [Fact]
-        public void ModelChangesReachTheBoundBox()
-        {
-            using (Form form = new Form())
-            {
-                Box box = new Box();
-                BindingSource source = new BindingSource();
-                box.DataBindings.Add(new Binding("EmergencyStop", source, "EmergencyStop", true, DataSourceUpdateMode.OnPropertyChanged));
-                TurnTable model = new TurnTable();
-                source.Add(model);
-                form.Controls.Add(box);
-                form.Show();
-                model.EmergencyStop = true;
-                Assert.True(box.EmergencyStop);
-            }
-        }
-
-        [Fact]
         public void NextAndPrevWrapOverZero()
         {
             using (Box box = new Box(0, 90, 345))

@@ -58,6 +58,8 @@ namespace TELNOTEC
 
         public override void SaveToTELNOTEC()
         {
+            // Hidden, the window holds no edits; the turntable's Apply saves it from the model then.
+            if (!Visible) UpdateDataGrid();
             if (this.start != -1 && this.count != -1 && this.input == null)
             {
                 for (int i = 0; i < count; i++)

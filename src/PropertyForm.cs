@@ -132,6 +132,8 @@ namespace TELNOTEC
 
         protected override void OnLoad(EventArgs e)
         {
+            // Mono's BindingSource.EndInit, which the subclass designers call, empties the source.
+            if (CommandStationBindingSource.Count == 0) CommandStationBindingSource.Add(CommandStation.Instance);
             base.OnLoad(e);
             ControlTags.Hook(this, typeof(PropertyForm), delegate { IsDirty = true; });
             IsDirty = false;

@@ -63,6 +63,8 @@ namespace DR5052StandIn
         /// </summary>
         public void Start()
         {
+            // A port whose last connection this side closed can be bound again at once.
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener.Start();
             new Thread(Accept) { IsBackground = true }.Start();
         }

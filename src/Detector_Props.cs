@@ -48,8 +48,6 @@ namespace TELNOTEC
             // Single-input mode uses exactly one row. The bulk-fill controls are hidden because
             // they only act across a range.
             rcInputs.Rows.Add();
-            // Filled now, so a save before the window was first shown finds values in the row.
-            UpdateDataGrid();
             feedbackCheck.Visible = false;
             autoFeedback.Visible = false;
             blockCheck.Visible = false;

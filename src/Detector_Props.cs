@@ -14,6 +14,10 @@ namespace TELNOTEC
         private int start = -1;
         private int count = -1;
         private RC_Input input = null;
+        /// <summary>
+        /// The click count of the mouse press in progress on rcInputs, 0 while none is.
+        /// </summary>
+        private int pressClicks = 0;
 
         public Detector_Props()
         {
@@ -24,6 +28,8 @@ namespace TELNOTEC
                     rcInputs.Rows.Add();
             }
             CommandStation.Instance.RailComConfigChanged += new CommandStation.RailComConfigEventHandler(Instance_RailComConfigChanged);
+            rcInputs.MouseDown += delegate (object sender, MouseEventArgs e) { pressClicks = e.Clicks; };
+            rcInputs.MouseUp += delegate { pressClicks = 0; };
         }
 
         public Detector_Props(String title)
@@ -203,7 +209,9 @@ namespace TELNOTEC
         {
             // Columns 0 and 2 are enable flags, and each one's address sits in the next column.
             // This depends on the column order set in the designer.
-            if (e.RowIndex >= 0 && (e.ColumnIndex == 0 || e.ColumnIndex == 2))
+            // The second press of a double-click is left out: .NET raises no CellClick for it and
+            // toggles the box back, while Mono raises one and leaves the box as it is.
+            if (e.RowIndex >= 0 && (e.ColumnIndex == 0 || e.ColumnIndex == 2) && pressClicks < 2)
             {
                 // EditMode is EditProgrammatically, so the edit is started and committed here
                 // before the value is read.

@@ -150,6 +150,7 @@ namespace TELNOTEC
         {
             // Mono's BindingSource.EndInit, which the subclass designers call, empties the source.
             if (CommandStationBindingSource.Count == 0) CommandStationBindingSource.Add(CommandStation.Instance);
+            ControlTags.Bind(this);
             base.OnLoad(e);
             ControlTags.Hook(this, typeof(PropertyForm), delegate { IsDirty = true; });
             IsDirty = false;
@@ -416,6 +417,22 @@ namespace TELNOTEC
                 b.Format += KeepValue;
             }
             foreach (Control ctrl in root.Controls) Prepare(ctrl);
+        }
+
+        /// <summary>
+        /// Gives each control below root whose bindings have no binding manager yet its parent's
+        /// BindingContext, as .NET does. Mono passes the context down only to controls that have
+        /// not looked it up before, which can leave the controls of a tab page not shown at load
+        /// unbound.
+        /// </summary>
+        internal static void Bind(Control root)
+        {
+            foreach (Control ctrl in root.Controls)
+            {
+                if (ctrl.DataBindings.Count > 0 && ctrl.DataBindings[0].BindingManagerBase == null)
+                    ctrl.BindingContext = root.BindingContext;
+                Bind(ctrl);
+            }
         }
 
         private static void KeepValue(object sender, ConvertEventArgs e)

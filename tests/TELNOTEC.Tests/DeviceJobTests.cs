@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -127,9 +128,20 @@ namespace TELNOTEC.Tests
         {
             Start(unit: true);
             Detector_Props window = Ui(() => Open<Detector_Props>("globalLabel"));
-            DataGridViewRow row = Get<DataGridView>(window, "rcInputs").Rows[0];
+            DataGridView grid = Get<DataGridView>(window, "rcInputs");
+            DataGridViewRow row = grid.Rows[0];
             Ui(delegate
             {
+                // A double-click on the feedback box, as the grid gets it, leaves its address cell open.
+                Rectangle box = grid.GetCellDisplayRectangle(0, 0, false);
+                foreach (int clicks in new[] { 1, 2 })
+                {
+                    MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, clicks, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+                    Raise(grid, "OnMouseDown", press);
+                    Raise(grid, clicks == 1 ? "OnMouseClick" : "OnMouseDoubleClick", press);
+                    Raise(grid, "OnMouseUp", press);
+                }
+                Assert.False(row.Cells[1].ReadOnly);
                 object[] cells = { true, "12", false, "0", "300", true };
                 for (int i = 0; i < cells.Length; i++)
                     row.Cells[i].Value = cells[i];

@@ -46,6 +46,10 @@ namespace TELNOTEC
       // The shared ext88 instance becomes the only item of the binding source. The S88Contacts and
       // ext88Modules binding sources are chained from it.
       ext88BindingSource.Add(CommandStation.Instance.ext88);
+      // Mono drops a data member its still empty parent source does not know while the designer
+      // sets it, so the chained sources would list ext88 itself; with ext88 added they find it.
+      S88ContactsBindingSource.DataMember = "S88Contacts";
+      ext88ModulesBindingSource1.DataMember = "ext88Modules";
       CommandStation.Instance.FeedbackChanged += Instance_FeedbackChanged;
       CommandStation.Instance.ext88.PropertyChanged += ext88_PropertyChanged;
       CommandStation.Instance.xnet.PropertyChanged += ext88_PropertyChanged;
@@ -247,7 +251,13 @@ namespace TELNOTEC
         e.PropertyName.Equals("RS_FirstContact") ||
         e.PropertyName.Equals("S88ContactCount") ||
         e.PropertyName.Equals("S88FirstContact"))
+      {
+        // Mono's chained sources do not follow PropertyChanged; a metadata reset of their parent
+        // has them fetch the replaced S88Contacts again.
+        if (e.PropertyName.Equals("S88Contacts"))
+          ext88BindingSource.ResetBindings(true);
         s88ContactGrid_VisibleChanged(sender, EventArgs.Empty);
+      }
     }
 
     private void SixteenModuleCount_ValueChanged(object sender, EventArgs e)

@@ -1217,6 +1217,9 @@ namespace TELNOTEC {
 			// below are added. The explicit SelectedIndex assignments then show the current values
 			// straight away.
 			LNETBindingSource.Add(CommandStation.Instance.lnet);
+			// Mono drops a data member its still empty parent source does not know while the
+			// designer sets it, so the grid would list lnet itself; with lnet added it is found.
+			LNETContactsBindingSource.DataMember = "LN_Contacts";
 			senseReport.DataBindings.Add(new Binding("SelectedIndex", LNETBindingSource, "SenseReport", true, DataSourceUpdateMode.OnPropertyChanged));
 			senseReport.SelectedIndex = CommandStation.Instance.lnet.SenseReport;
 			railcomReport.DataBindings.Add(new Binding("SelectedIndex", LNETBindingSource, "RailComReport", true, DataSourceUpdateMode.OnPropertyChanged));

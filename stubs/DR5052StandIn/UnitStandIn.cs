@@ -175,7 +175,8 @@ namespace DR5052StandIn
                 }
                 else if (line.StartsWith("DR.F:") && line.Substring(5).Split(':').Length > 1)
                 {
-                    string[] fields = line.Substring(5).Split(':');
+                    // The state and the optional bus, address and polarity fields are kept and reported as sent.
+                    string[] fields = line.Substring(5).Split(new char[] { ':' }, 2);
                     feedback[Num(fields[0])] = fields[1];
                     Report("F:" + Num(fields[0]) + ":" + fields[1]);
                 }

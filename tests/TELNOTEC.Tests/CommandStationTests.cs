@@ -145,7 +145,8 @@ namespace TELNOTEC.Tests
         {
             StreamReader fromStation = new StreamReader(unit.GetStream());
             List<string> log = new List<string>();
-            CommandStation.LogHandler logger = text => log.Add(text);
+            // The reader thread logs the disconnect while this thread writes, often in the same microsecond.
+            CommandStation.LogHandler logger = text => { lock (log) log.Add(text); };
             cs.Logging += logger;
 
             cs.rc.Global.FeedBackEnabled = true;
@@ -162,7 +163,8 @@ namespace TELNOTEC.Tests
             Assert.True(cs.IsDemo);
             Assert.False(cs.WriteCOMPort("DR.Q:V", "[DEM]"));
             cs.Logging -= logger;
-            Assert.Contains("[DEM] DR.Q:V", log);
+            lock (log)
+                Assert.Contains("[DEM] DR.Q:V", log);
             cs.ConnectVia = CommandStation.ConnectionVia.Demo;
             Assert.False(cs.OpenCOMPort(false));
         }

@@ -103,6 +103,7 @@ namespace TELNOTEC.Tests
             Ui(() => Raise(panel.EmergencyButton, "OnClick", EventArgs.Empty));
             Until(() => !cs.tt.EmergencyStop, "its release");
             Assert.False(Ui(() => panel.EmergencyButton.Checked));
+            Until(() => Lines("DR.").Length >= 6, "the last echo");
             Assert.Equal(new[] { "DR.P:ON", "DR.P:OFF", "DR.T:200 |*", "DR.T:200 ||", "DR.T:200 /*", "DR.T:200 //" }, Lines("DR."));
             Ui(() => Get<CheckBox>(panel, "PolarityCheckBox").Checked = true);
             Assert.True(cs.tt.ShowPolarity);

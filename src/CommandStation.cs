@@ -548,22 +548,17 @@ namespace TELNOTEC
                     lnet.LNCVValue = lncv.Value;
                     lnet.LNCVStatus = "OK";
                     LNCVStatus?.Invoke("OK", lncv);
-                    RefreshBindings();
                 }
                 else if (head.StartsWith("C:"))
                 {
                     ApplyConfig(head.Substring(2), t.Skip(1).ToArray());
-                    RefreshBindings();
                 }
                 else if (head == "TT:S")
                     TurnTableStatus(tag, EnumOf<TurntablePictureBox.BridgeTurning>(t[1]), Int(t[2]) / 10f, Int(t[3]) / 10f,
                         EnumOf<TurntablePictureBox.BridgeTarget>(t[4]), EnumOf<TurntablePictureBox.Polarity>(t[5]),
                         EnumOf<TurntablePictureBox.BridgeSpeed>(t[6]));
                 else if (head == "TT:E")
-                {
                     tt.EmergencyStop = t[1] == "1";
-                    RefreshBindings();
-                }
             }
             catch (Exception e)
             {
@@ -850,39 +845,8 @@ namespace TELNOTEC
                 PropertyChange(true);
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(info));
                 PropertyChange(false);
-                RefreshBindings();
             }, false);
             return newval;
-        }
-
-        private bool refreshing;
-
-        /// <summary>
-        /// Mono's bindings do not follow PropertyChanged, so after a reply or a status change the
-        /// controls of the main form and the settings windows that show the data as it changes
-        /// (ControlUpdateMode.OnPropertyChanged) read it again. Queued once on the UI thread, so a
-        /// burst of replies is read after its last queued line.
-        /// </summary>
-        private void RefreshBindings()
-        {
-            Form main = TELNOTEC;
-            if (refreshing || main == null || !main.IsHandleCreated)
-                return;
-            refreshing = true;
-            main.BeginInvoke((MethodInvoker)delegate
-            {
-                refreshing = false;
-                PropertyChange(true);
-                List<Control> controls = new List<Control>(PropertyForm.Forms) { main };
-                for (int i = 0; i < controls.Count; i++)
-                {
-                    foreach (Binding binding in controls[i].DataBindings)
-                        if (binding.ControlUpdateMode == ControlUpdateMode.OnPropertyChanged)
-                            binding.ReadValue();
-                    controls.AddRange(controls[i].Controls.Cast<Control>());
-                }
-                PropertyChange(false);
-            });
         }
     }
 }

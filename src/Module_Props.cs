@@ -113,6 +113,7 @@ namespace TELNOTEC
             if (!CultureInfo.CurrentUICulture.Name.StartsWith((Language.SelectedItem as CultureInfo).Name))
             {
                 Program.DR5000Key.SetValue("Language", (Language.SelectedItem as CultureInfo).Name);
+                Program.DR5000Key.Flush();
                 Application.Restart();
             }
         }

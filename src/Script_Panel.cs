@@ -28,6 +28,7 @@ namespace TELNOTEC
             Script.Name = "Script";
             Script.Multiline = true;
             Script.AcceptsTab = true;
+            Script.AcceptsReturn = true;
             Script.WordWrap = false;
             Script.ScrollBars = ScrollBars.Both;
             Script.Font = new Font(FontFamily.GenericMonospace, 9F);

@@ -773,13 +773,11 @@ namespace TELNOTEC
         }
 
         /// <summary>
-        /// With a unit connected, sends turnout B+offset (B = TurnoutBaseAddres) on, then off, as a
-        /// script's turnout command does: '/' for Thrown, '|' for Closed.
+        /// Sends turnout B+offset (B = TurnoutBaseAddres) on, then off, as a script's turnout
+        /// command does: '/' for Thrown, '|' for Closed. In demo the commands are only logged.
         /// </summary>
         void Send(int offset, ThrownClosed state)
         {
-            if (CommandStation.Instance.IsDemo)
-                return;
             string command = "DR.T:" + (TurnoutBaseAddres + offset) + " " + (state == ThrownClosed.Thrown ? "/" : "|");
             CommandStation.Instance.WriteCOMPort(command + "*", "[DEM]");
             CommandStation.Instance.WriteCOMPort(command + command.Substring(command.Length - 1), "[DEM]");

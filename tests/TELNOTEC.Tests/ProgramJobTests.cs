@@ -323,6 +323,7 @@ namespace TELNOTEC.Tests
             {
                 cs.TurnTableStatusChanged -= lights;
             }
+            Assert.Equal(new[] { "202 /*", "202 //", "203 /*", "203 //", "201 /*", "201 //" }, Lines("[DEM] DR.T:").Select(line => line.Substring(11)));
         }
 
         [Fact]

@@ -115,7 +115,7 @@ namespace TELNOTEC
                 {
                     // FileMode.Create truncates an existing file, so each time logging is switched
                     // on the file starts empty.
-                    file = new StreamWriter(new FileStream(FileName.Text, FileMode.Create));
+                    file = new StreamWriter(new FileStream(FileName.Text, FileMode.Create)) { AutoFlush = true };
                     // The path cannot be edited while the file is open.
                     FileName.Enabled = false;
                     FileBrowse.Enabled = false;

@@ -392,6 +392,8 @@ namespace TELNOTEC.Tests
                 Get<TextBox>(log, "FileName").Text = file;
                 Get<CheckBox>(log, "LogToFile").Checked = true;
                 cs.Log("kept");
+                using (StreamReader reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                    Assert.Matches(@"^\d{4}: kept\s*$", reader.ReadToEnd());
                 Get<CheckBox>(log, "LogToFile").Checked = false;
                 Assert.Matches(@"^\d{4}: kept$", Assert.Single(lines.Items.Cast<string>()));
             });

@@ -359,6 +359,13 @@ namespace TELNOTEC
             };
             foreach (Control ctrl in Fields(owner, baseType))
             {
+                // Mono validates a control only at the next focus change, so a Refresh before it
+                // would overwrite the typed value. Leaving the control writes it, as .NET does.
+                ctrl.Leave += delegate
+                {
+                    foreach (Binding b in ctrl.DataBindings)
+                        if (b.IsBinding && b.DataSourceUpdateMode != DataSourceUpdateMode.Never) b.WriteValue();
+                };
                 string s = ctrl.Tag as string;
                 bool update = s != null && s.Contains("Update");
                 bool notDirty = s != null && s.Contains("NotDirty");

@@ -434,12 +434,23 @@ namespace TELNOTEC.Tests
         public void TurntableSettingsAreAppliedAndCancelled()
         {
             Start();
+            Turntable_Props window = null;
             Ui(delegate
             {
-                Turntable_Props window = EditTurntable(TurntablePictureBox.ControllerType.Basic_5052);
+                window = EditTurntable(TurntablePictureBox.ControllerType.Basic_5052);
                 window.TurntablePanel.SelectedIndex = 0;
                 Click(window, "RemoveButton");
+                // A value typed into one field, then another field edited: the model change's refresh keeps it.
+                TurnTableBridgeFeedback feedback = Get<TurnTableBridgeFeedback>(window.TurntablePanel, "FeedbackExpander");
+                Get<NumericUpDown>(feedback, "IsTurningFeedback").Select();
+                Get<NumericUpDown>(feedback, "IsTurningFeedback").Text = "1060";
+                Get<ComboBox>(feedback, "TurningStopped").Select();
+                Get<ComboBox>(feedback, "TurningStopped").SelectedIndex = 1;
+            });
+            Ui(delegate
+            {
                 Click(window, "Apply_Button");
+                Assert.Contains(" TF -1059 ", Assert.Single(Lines("[DEM] DR.C:TT MW ")));
                 Assert.Contains("<Angle>0</Angle>", (string)Key.GetValue("Config/ConfigXML"));
                 Assert.DoesNotContain("<Angle>345</Angle>", (string)Key.GetValue("Config/ConfigXML"));
                 Click(window, "RemoveButton");

@@ -366,8 +366,8 @@ namespace TELNOTEC
         int baseAddress = 0;
         // If TryParse fails, baseAddress is left at 0, so any non-numeric text is rejected. Empty
         // text passes the check.
-        int.TryParse(e.FormattedValue as string, out baseAddress);
-        if (!String.IsNullOrEmpty(e.FormattedValue as string) && (baseAddress < 1 || baseAddress > 1984))
+        int.TryParse(Convert.ToString(e.FormattedValue), out baseAddress);
+        if (!String.IsNullOrEmpty(Convert.ToString(e.FormattedValue)) && (baseAddress < 1 || baseAddress > 1984))
         {
           ModuleConfigGrid.Rows[e.RowIndex].ErrorText = "Base cannot be smaller than 1 or larger than 2045,\r\n please enter a valid Base Address";
           e.Cancel = true;
@@ -419,6 +419,7 @@ namespace TELNOTEC
             new ext88.ext88Module() {
               moduleType = ext88.ext88Module.ModuleType_t.DR4088
             });
+        CommandStation.Instance.ext88.ext88ControlModules = CommandStation.Instance.ext88.ext88Modules.Count;
         ext88ModulesBindingSource.ResetBindings(false);
         e.Handled = true;
       }

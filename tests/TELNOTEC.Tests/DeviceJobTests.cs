@@ -184,6 +184,34 @@ namespace TELNOTEC.Tests
             });
             Until(() => cs.ext88.S88ContactCount == 48 && cs.ext88.ext88Modules.Count == 1 && cs.ext88.ext88Modules[0].controls[3].thrown, "the reloaded settings");
             Assert.Equal(new[] { 200, 207 }, new[] { cs.ext88.ext88Modules[0].moduleBase, cs.ext88.ext88Modules[0].controls[3].turnout });
+            DataGridView grid = Get<DataGridView>(window, "ModuleConfigGrid");
+            Ui(() => Open<Ext88N_Props>("ext88Label"));
+            Settle();
+            Forget();
+            Ui(delegate
+            {
+                // Insert on the first of two modules adds a third before it; its base is checked as typed.
+                Get<NumericUpDown>(window, "S88ControlCount").Value = 2;
+                grid.Rows[0].Selected = true;
+                Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Insert));
+            });
+            Until(() => Get<NumericUpDown>(window, "S88ControlCount").Value == 3, "the module count to follow");
+            Ui(delegate
+            {
+                foreach (string typed in new[] { "2000", "300" })
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells[1];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = typed;
+                    Assert.Equal(typed == "300", grid.EndEdit());
+                    Assert.Equal(typed == "300", string.IsNullOrEmpty(grid.Rows[0].ErrorText));
+                }
+                Click(window, "Apply_Button");
+            });
+            Until(() => Lines("DR.C:E88 MO ").Length == 48, "the three control modules to reach the unit");
+            Assert.Equal(new[] { "DR.C:E88 MC 48" }, Lines("DR.C:E88 MC "));
+            foreach (string module in new[] { "0 MT 0 MB 299 CO 15 0 15 0", "1 MT 0 MB 199 CO 3 0 7 1", "2 MT 0 MB 207 CO 15 0 15 0" })
+                Assert.True(Logged("DR.C:E88 MO " + module), module);
         }
 
         [Fact]

@@ -360,10 +360,11 @@ namespace TELNOTEC
             foreach (Control ctrl in Fields(owner, baseType))
             {
                 // Mono validates a control only at the next focus change, so a Refresh before it
-                // would overwrite the typed value. Leaving the control writes it, as .NET does.
+                // would overwrite the typed value. Leaving the control writes it, as .NET does; like
+                // .NET's validation, it skips a control whose CausesValidation is false.
                 ctrl.Leave += delegate
                 {
-                    foreach (Binding b in ctrl.DataBindings)
+                    if (ctrl.CausesValidation) foreach (Binding b in ctrl.DataBindings)
                         if (b.IsBinding && b.DataSourceUpdateMode != DataSourceUpdateMode.Never) b.WriteValue();
                 };
                 string s = ctrl.Tag as string;

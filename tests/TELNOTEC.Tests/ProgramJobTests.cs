@@ -442,6 +442,8 @@ namespace TELNOTEC.Tests
                 Click(window, "RemoveButton");
                 // A value typed into one field, then another field edited: the model change's refresh keeps it.
                 TurnTableBridgeFeedback feedback = Get<TurnTableBridgeFeedback>(window.TurntablePanel, "FeedbackExpander");
+                // Leaving the Controller combo, which does not cause validation, writes nothing.
+                Get<ComboBox>(Get<TurnTableGeneral>(window.TurntablePanel, "GeneralExpander"), "ControllerType").Select();
                 Get<NumericUpDown>(feedback, "IsTurningFeedback").Select();
                 Get<NumericUpDown>(feedback, "IsTurningFeedback").Text = "1060";
                 Get<ComboBox>(feedback, "TurningStopped").Select();

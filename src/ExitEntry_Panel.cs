@@ -113,6 +113,7 @@ namespace TELNOTEC
                 Control ctrl = fi.GetValue(this) as Control;
                 if (ctrl != null)
                 {
+                    ControlTags.CountEdits(ctrl);
                     string s = ctrl.Tag as string;
                     bool update = s != null && s.Contains("Update");
                     bool notDirty = s != null && s.Contains("NotDirty");

@@ -359,6 +359,7 @@ namespace TELNOTEC
             };
             foreach (Control ctrl in Fields(owner, baseType))
             {
+                CountEdits(ctrl);
                 // Mono validates a control only at the next focus change, so a Refresh before it
                 // would overwrite the typed value. Leaving the control writes it, as .NET does; like
                 // .NET's validation, it skips a control whose CausesValidation is false.
@@ -407,6 +408,18 @@ namespace TELNOTEC
         private static bool refreshPending = false;
 
         private static readonly bool isMono = Type.GetType("Mono.Runtime") != null;
+
+        private static readonly PropertyInfo changingText = typeof(UpDownBase).GetProperty("ChangingText", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>
+        /// Mono's up-down control keeps ChangingText set when the program writes its text
+        /// unchanged, where .NET clears it, so the user's next keystroke would not count as an
+        /// edit and Value would keep the old number. Entering the control clears it, on Mono only.
+        /// </summary>
+        internal static void CountEdits(Control ctrl)
+        {
+            if (isMono && ctrl is UpDownBase) ctrl.Enter += delegate { changingText.SetValue(ctrl, false, null); };
+        }
 
         /// <summary>
         /// Makes every binding below root keep the control's value where .NET's binding would

@@ -426,6 +426,15 @@ namespace TELNOTEC.Tests
                 ExitEntry_Panel row = (ExitEntry_Panel)Get<TableLayoutPanel>(window.TurntablePanel, "ExitEntriesTableLayout").Controls[3];
                 Get<ComboBox>(row, "Polarity").SelectedIndex = 1;
                 Assert.Equal(TurntablePictureBox.Polarity.Reversed, at15.Polarity);
+                // A one-digit value typed again into the same field: each edit is stored.
+                NumericUpDown position = Get<NumericUpDown>(row, "Position");
+                foreach (string digit in new[] { "7", "8" })
+                {
+                    position.Select();
+                    position.Controls.OfType<TextBox>().Single().Text = digit;
+                    Get<ComboBox>(row, "Polarity").Select();
+                    Assert.Equal(int.Parse(digit), at15.Position);
+                }
                 Assert.True(window.IsDirty);
             });
         }
@@ -437,7 +446,7 @@ namespace TELNOTEC.Tests
             Turntable_Props window = null;
             Ui(delegate
             {
-                window = EditTurntable(TurntablePictureBox.ControllerType.Basic_5052);
+                window = EditTurntable(TurntablePictureBox.ControllerType.Profi_5052);
                 window.TurntablePanel.SelectedIndex = 0;
                 Click(window, "RemoveButton");
                 // A value typed into one field, then another field edited: the model change's refresh keeps it.
@@ -448,10 +457,20 @@ namespace TELNOTEC.Tests
                 Get<NumericUpDown>(feedback, "IsTurningFeedback").Text = "1060";
                 Get<ComboBox>(feedback, "TurningStopped").Select();
                 Get<ComboBox>(feedback, "TurningStopped").SelectedIndex = 1;
+                // A one-digit value typed again after the controller change: each edit is stored.
+                NumericUpDown latch = Get<NumericUpDown>(Get<TurnTableProfiControllerBase>(window.TurntablePanel, "ProfiMotorBaseExpander"), "SolenoidFunction");
+                foreach (string digit in new[] { "7", "5" })
+                {
+                    latch.Select();
+                    latch.Controls.OfType<TextBox>().Single().Text = digit;
+                    Get<ComboBox>(feedback, "TurningStopped").Select();
+                    Assert.Equal(int.Parse(digit), cs.tt.BridgeMotorFunction);
+                }
             });
             Ui(delegate
             {
                 Click(window, "Apply_Button");
+                Assert.Contains(" BF 5 ", Assert.Single(Lines("[DEM] DR.C:TT BA ")));
                 Assert.Contains(" TF -1059 ", Assert.Single(Lines("[DEM] DR.C:TT MW ")));
                 Assert.Contains("<Angle>0</Angle>", (string)Key.GetValue("Config/ConfigXML"));
                 Assert.DoesNotContain("<Angle>345</Angle>", (string)Key.GetValue("Config/ConfigXML"));
@@ -462,7 +481,7 @@ namespace TELNOTEC.Tests
                 Assert.False(window.Visible);
             });
             Assert.True(Logged("[DEM] DR.C:TT EC 15"));
-            Assert.True(Logged("[DEM] DR.C:TT EE 0 AN 0 PN 1 PO 0 FL 9 FR 1 SL -1 SR -1 AC 1"));
+            Assert.True(Logged("[DEM] DR.C:TT EE 0 AN 0 PN 1 PO 0 FL 8 FR 0 SL -1 SR -1 AC 1"));
         }
 
         [Fact]

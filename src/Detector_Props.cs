@@ -219,11 +219,12 @@ namespace TELNOTEC
                 rcInputs.CommitEdit(DataGridViewDataErrorContexts.Commit);
 
                 // When the committed value reads false, the paired address cell is opened and
-                // given the row's own 1-based input number. Otherwise it is locked and set to "0".
+                // given the row's own 1-based input number (1 for the single input, whose start
+                // is -1). Otherwise it is locked and set to "0".
                 if (!(bool)rcInputs.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)
                 {
                     rcInputs.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].ReadOnly = false;
-                    rcInputs.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value = (e.RowIndex + start + 1).ToString();
+                    rcInputs.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value = (e.RowIndex + Math.Max(start, 0) + 1).ToString();
                 }
                 else
                 {

@@ -40,8 +40,8 @@ namespace TELNOTEC
             StepsRight.GotFocus += new EventHandler(ExitEntry_Panel_GotFocus);
             Polarity.Items.Add(TurntablePictureBox.Polarity.Normal);
             Polarity.Items.Add(TurntablePictureBox.Polarity.Reversed);
-            // Placeholder entry so that List[0] exists before the ExitEntry setter replaces it.
-            ExitEntryBindingSource.Add(new TurntablePictureBox.ExitEntry());
+            // The panel's own entry, so that List[0] exists before the ExitEntry setter replaces it.
+            ExitEntryBindingSource.Add(_ExitEntry);
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -209,6 +209,8 @@ namespace TELNOTEC
                     _reBinding = true;
                     _ExitEntry = value;
                     ExitEntryBindingSource.List[0] = value;
+                    // The Never-mode bindings ignore the swap, so a loaded panel reads them here.
+                    if (_loaded) Expander_VisibleChanged(this, EventArgs.Empty);
                     _reBinding = false;
                 }
             }

@@ -81,7 +81,8 @@ namespace TELNOTEC
         }
 
         /// <summary>
-        /// Inverse of TimeFromStep. For example, a time of 35 gives 180 / 700 ≈ 0.2571.
+        /// Inverse of TimeFromStep. For example, a time of 35 gives 180 / 700 ≈ 0.2571. The time
+        /// boxes run from 0.05 to 144, the times of the step boxes' 180 and 0.0625.
         /// </summary>
         decimal StepFromTime(decimal time)
         {
@@ -119,10 +120,11 @@ namespace TELNOTEC
                 // just its own step.
                 Step.Value = StepFromTime(Rotate180in.Value);
                 // The slow and low times are the fast time scaled by fast / slow and fast / low
-                // motor speed. With speeds 100 and 50, the result is twice the fast time. These
-                // writes fire their own handlers, which update StepSlow and StepLow in turn.
-                Rotate180inSlow.Value = Rotate180in.Value * ((decimal)CommandStation.Instance.tt.BridgeMotorFastSpeed / (decimal)CommandStation.Instance.tt.BridgeMotorSlowSpeed);
-                Rotate180inLow.Value = Rotate180in.Value * ((decimal)CommandStation.Instance.tt.BridgeMotorFastSpeed / (decimal)CommandStation.Instance.tt.BridgeMotorLowSpeed);
+                // motor speed. With speeds 100 and 50, the result is twice the fast time, at most
+                // the box's maximum. These writes fire their own handlers, which update StepSlow
+                // and StepLow in turn.
+                Rotate180inSlow.Value = Math.Min(Rotate180inSlow.Maximum, Rotate180in.Value * ((decimal)CommandStation.Instance.tt.BridgeMotorFastSpeed / (decimal)CommandStation.Instance.tt.BridgeMotorSlowSpeed));
+                Rotate180inLow.Value = Math.Min(Rotate180inLow.Maximum, Rotate180in.Value * ((decimal)CommandStation.Instance.tt.BridgeMotorFastSpeed / (decimal)CommandStation.Instance.tt.BridgeMotorLowSpeed));
             }
             setting180 = false;
         }
@@ -145,6 +147,7 @@ namespace TELNOTEC
             {
                 components.Dispose();
             }
+            if (disposing) CommandStation.Instance.PropertyChanged -= Instance_PropertyChanged;
             base.Dispose(disposing);
         }
 
@@ -346,8 +349,8 @@ namespace TELNOTEC
             // 
             this.Rotate180in.DecimalPlaces = 1;
             resources.ApplyResources(this.Rotate180in, "Rotate180in");
-            this.Rotate180in.Maximum = new decimal(new int[] { 180, 0, 0, 0 });
-            this.Rotate180in.Minimum = new decimal(new int[] { 625, 0, 0, 262144 });
+            this.Rotate180in.Maximum = new decimal(new int[] { 144, 0, 0, 0 });
+            this.Rotate180in.Minimum = new decimal(new int[] { 5, 0, 0, 131072 });
             this.Rotate180in.Name = "Rotate180in";
             this.Rotate180in.Tag = "Update";
             this.TheToolTip.SetToolTip(this.Rotate180in, resources.GetString("Rotate180in.ToolTip"));
@@ -363,8 +366,8 @@ namespace TELNOTEC
             // 
             this.Rotate180inLow.DecimalPlaces = 1;
             resources.ApplyResources(this.Rotate180inLow, "Rotate180inLow");
-            this.Rotate180inLow.Maximum = new decimal(new int[] { 180, 0, 0, 0 });
-            this.Rotate180inLow.Minimum = new decimal(new int[] { 625, 0, 0, 262144 });
+            this.Rotate180inLow.Maximum = new decimal(new int[] { 144, 0, 0, 0 });
+            this.Rotate180inLow.Minimum = new decimal(new int[] { 5, 0, 0, 131072 });
             this.Rotate180inLow.Name = "Rotate180inLow";
             this.Rotate180inLow.Tag = "Update";
             this.TheToolTip.SetToolTip(this.Rotate180inLow, resources.GetString("Rotate180inLow.ToolTip"));
@@ -375,8 +378,8 @@ namespace TELNOTEC
             // 
             this.Rotate180inSlow.DecimalPlaces = 1;
             resources.ApplyResources(this.Rotate180inSlow, "Rotate180inSlow");
-            this.Rotate180inSlow.Maximum = new decimal(new int[] { 180, 0, 0, 0 });
-            this.Rotate180inSlow.Minimum = new decimal(new int[] { 625, 0, 0, 262144 });
+            this.Rotate180inSlow.Maximum = new decimal(new int[] { 144, 0, 0, 0 });
+            this.Rotate180inSlow.Minimum = new decimal(new int[] { 5, 0, 0, 131072 });
             this.Rotate180inSlow.Name = "Rotate180inSlow";
             this.Rotate180inSlow.Tag = "Update";
             this.TheToolTip.SetToolTip(this.Rotate180inSlow, resources.GetString("Rotate180inSlow.ToolTip"));

@@ -236,6 +236,7 @@ namespace TELNOTEC
             {
                 this.components.Dispose();
             }
+            if (disposing) CommandStation.Instance.PropertyChanged -= Instance_PropertyChanged;
             base.Dispose(disposing);
         }
 

@@ -143,6 +143,7 @@ namespace TELNOTEC.Tests
                     Raise(grid, "OnMouseUp", press);
                 }
                 Assert.False(row.Cells[1].ReadOnly);
+                Assert.Equal("1", row.Cells[1].Value);
                 object[] cells = { true, "12", false, "0", "300", true };
                 for (int i = 0; i < cells.Length; i++)
                     row.Cells[i].Value = cells[i];

@@ -466,6 +466,17 @@ namespace TELNOTEC.Tests
                     Get<ComboBox>(feedback, "TurningStopped").Select();
                     Assert.Equal(int.Parse(digit), cs.tt.BridgeMotorFunction);
                 }
+                // A half-turn time past the smallest step's 144 s, then a step past the shortest time's, is
+                // held at its box's end, and each pair stays in step.
+                TurnTableBridgeUI bridge = Get<TurnTableBridgeUI>(window.TurntablePanel, "BridgeUIExpander");
+                foreach (string box in new[] { "Rotate180in", "Step" })
+                {
+                    Get<NumericUpDown>(bridge, box).Select();
+                    Get<NumericUpDown>(bridge, box).Controls.OfType<TextBox>().Single().Text = "150";
+                    Get<ComboBox>(feedback, "TurningStopped").Select();
+                }
+                Assert.Equal(new[] { 150f, 0.0625f, 0.0625f }, new[] { cs.tt.RotationStep, cs.tt.RotationStepSlow, cs.tt.RotationStepLow });
+                Assert.Equal(0.06m, Get<NumericUpDown>(bridge, "Rotate180in").Value);
             });
             Ui(delegate
             {

@@ -1067,7 +1067,8 @@ namespace TELNOTEC
             {
                 // Events without an ON handler are dropped. Queuing one during PAUSE signals
                 // pauseEvent, which ends the pause early so the handler can run.
-                onEvents.Enqueue(onEvent);
+                lock (onEvents)
+                    onEvents.Enqueue(onEvent);
                 if (paused)
                     pauseEvent.Set();
             }
@@ -1103,15 +1104,15 @@ namespace TELNOTEC
             }
 
             // False when there are no lines to run.
-            return executerThread != null ? executerThread.IsAlive : false;
+            return IsRunning;
         }
 
         public void Pause(int timeout = -1)
         {
             if (IsRunning)
             {
-                // Reset before setting paused, so a signal left over from Run or an earlier event
-                // cannot end this pause at once.
+                // Reset before setting paused, so a signal left over from Run, Resume or an earlier
+                // event cannot end this pause at once.
                 pauseEvent.Reset();
                 pauseTimout = timeout;
                 paused = true;
@@ -1125,7 +1126,7 @@ namespace TELNOTEC
         {
             if (IsRunning)
             {
-                pauseEvent.Reset();
+                pauseEvent.Set();
                 paused = false;
 
                 if (Resumed != null)
@@ -1135,18 +1136,20 @@ namespace TELNOTEC
 
         public void Stop()
         {
-            if (IsRunning)
+            // Read once, since Execute clears the field when the script ends.
+            Thread thread = executerThread;
+            if (thread != null && thread.IsAlive)
             {
                 stop = true;
                 // Interrupt wakes the thread out of WaitOne or Sleep with
                 // ThreadInterruptedException, which Execute turns into a stop.
-                executerThread.Interrupt();
+                thread.Interrupt();
             }
         }
 
         public bool IsRunning
         {
-            get { return executerThread != null ? executerThread.IsAlive : false; }
+            get { Thread thread = executerThread; return thread != null ? thread.IsAlive : false; }
         }
 
         private string ExpandVars(String input)
@@ -1287,9 +1290,9 @@ namespace TELNOTEC
                         {
                             if (debug)
                                 CommandStation.Instance.Log("Script: pausing(" + pauseTimout + ")");
-                            // Wakes on the timeout or on a signal from Run or EnqueueEvent, and
-                            // the script resumes either way. A timeout of -1, the PAUSE default,
-                            // waits until signalled.
+                            // Wakes on the timeout or on a signal from Run, Resume or
+                            // EnqueueEvent, and the script resumes either way. A timeout of -1,
+                            // the PAUSE default, waits until signalled.
                             pauseEvent.WaitOne(pauseTimout);
                             Resume();
                         }
@@ -1327,7 +1330,9 @@ namespace TELNOTEC
                             // stacks.
                             if (onEvents.Count > 0)
                             {
-                                OnEvent onEvent = onEvents.Dequeue();
+                                OnEvent onEvent;
+                                lock (onEvents)
+                                    onEvent = onEvents.Dequeue();
                                 if (onHandlers.ContainsKey(onEvent.name))
                                 {
                                     // returnsp is the return stack depth before this push.
@@ -1336,7 +1341,9 @@ namespace TELNOTEC
                                     // running handler.
                                     onEvent.returnsp = returnstack.Count;
                                     eventstack.Push(onEvent);
-                                    returnstack.Push(line);
+                                    // The line before the one due next is saved, as GOSUB saves
+                                    // its own line, so RETURN's increment resumes on the due one.
+                                    returnstack.Push(line - 1);
                                     // Dispatch happens after line was already incremented and no
                                     // further increment follows, so the +1 starts the handler on
                                     // the line after its ON line.
@@ -1393,7 +1400,8 @@ namespace TELNOTEC
             returnstack.Clear();
             eventstack.Clear();
             messages.Clear();
-            onEvents.Clear();
+            lock (onEvents)
+                onEvents.Clear();
             MessageForm.UnShow();
 
             CommandStation.Instance.Log("[DRS] L:Script terminated");

@@ -76,6 +76,15 @@ namespace TELNOTEC.Tests
         }
 
         [Fact]
+        public void AnOnHandlerReturnsToTheLineAfterTheInterruptedOne()
+        {
+            RunInPanel("VAR(0) x\r\n$x = 1 / 0\r\nLOG a\r\nLOG b\r\nEXIT\r\nON DivideByZeroException\r\nLOG caught\r\nRETURN");
+
+            lock (log)
+                Assert.Equal(new[] { "[DRS] L:a", "[DRS] L:caught", "[DRS] L:b", "[DRS] L:Script terminated" }, log);
+        }
+
+        [Fact]
         public void RunAsksAndSwitchesTheUnitAndLogsAnUnknownKeyword()
         {
             UnitStandIn unit = new UnitStandIn(CommandStation.NetworkPort, "2.3.4", "55667788");

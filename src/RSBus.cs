@@ -118,10 +118,9 @@ namespace TELNOTEC
                     int m = 0;
                     for (int i = 0; i != c.Length;i++)
                     {
-                        // Sets take enabled modules in ascending order, one module each. There
-                        // must be at least as many enabled modules as sets, or m passes 127 and
-                        // indexing throws. With every module disabled, any nonzero count throws.
-                        while (!RS_Modules[m])
+                        // Sets take enabled modules in ascending order, one module each. Sets
+                        // beyond the enabled modules get numbers past the last module (128 on).
+                        while (m < RS_Modules.Length && !RS_Modules[m])
                             m++;
                         c[i] = new ContactSet { Mod = m };
                         // Clears each bit whose contact index is below the count. The other bits

@@ -44,9 +44,9 @@ namespace TELNOTEC
 						object oTo = pTo.Get();
 						object oFrom = pFrom.Get();
 
-							// When both sides hold a value, copy into the existing target value
-							// rather than replace it.
-							if (oTo != null && oFrom != null)
+							// When both sides hold an object, copy into the existing target object
+							// rather than replace it; values and strings are set.
+							if (oTo != null && oFrom != null && !property.PropertyType.IsValueType && property.PropertyType != typeof(string))
 							{
 								CopyFrom(oTo, oFrom);
 								skip = true;

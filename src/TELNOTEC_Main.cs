@@ -108,9 +108,8 @@ namespace TELNOTEC
                 {
                     // When no filename is given without a prompt, the name last held by the save
                     // dialog is used.
-                    System.IO.Stream stream = System.IO.File.Create(prompt ? this.SaveFileDialog.FileName : (filename ?? this.SaveFileDialog.FileName));
-                    new XmlSerializer(typeof(CommandStation)).Serialize(stream, CommandStation.Instance);
-                    stream.Close();
+                    using (System.IO.Stream stream = System.IO.File.Create(prompt ? this.SaveFileDialog.FileName : (filename ?? this.SaveFileDialog.FileName)))
+                        new XmlSerializer(typeof(CommandStation)).Serialize(stream, CommandStation.Instance);
                     // The next import dialog starts with the name last held by the save dialog.
                     this.OpenFileDialog.FileName = this.SaveFileDialog.FileName;
                     return true;
@@ -132,22 +131,23 @@ namespace TELNOTEC
                     // Importing stays true for the whole load and push to the device, and the
                     // finally block clears it on success and on failure alike.
                     CommandStation.Importing = true;
-                    System.IO.Stream stream = System.IO.File.OpenRead(prompt ? this.OpenFileDialog.FileName : (filename ?? this.OpenFileDialog.FileName));
-                    CommandStation tt = new XmlSerializer(typeof(CommandStation)).Deserialize(stream) as CommandStation;
+                    CommandStation tt;
+                    using (System.IO.Stream stream = System.IO.File.OpenRead(prompt ? this.OpenFileDialog.FileName : (filename ?? this.OpenFileDialog.FileName)))
+                        tt = new XmlSerializer(typeof(CommandStation)).Deserialize(stream) as CommandStation;
                     // The deserialized tt is read before Instance is replaced and assigned again
                     // afterwards, so the imported table is what the new instance holds whatever
                     // the Instance setter does.
                     TurnTable table = tt.tt;
                     CommandStation.Instance = tt;
                     CommandStation.Instance.tt = table;
-                    stream.Close();
                     // The imported settings are written to the device only after they have become
                     // the current instance.
                     CommandStation.Instance.SaveToTELNOTEC();
                     return true;
                 }
-                catch (Exception)
+                catch (Exception exception)
                 {
+                    MessageBox.Show(exception.ToString());
                 }
                 finally
                 {
@@ -177,7 +177,7 @@ namespace TELNOTEC
             }
             else if (turning == TurntablePictureBox.BridgeTurning.Right)
             {
-                this.RightPanel.Blink((target == TurntablePictureBox.BridgeTarget.Left) ? 0 : 250);
+                this.RightPanel.Blink((target == TurntablePictureBox.BridgeTarget.Right) ? 0 : 250);
                 this.RightPanel.On = true;
                 this.ReadyPanel.Blink(500);
             }

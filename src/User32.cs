@@ -11,6 +11,8 @@ namespace TELNOTEC
         public enum SystemMetric
         {
             SM_CXVSCROLL = 2,
+            SM_XVIRTUALSCREEN = 76,
+            SM_YVIRTUALSCREEN = 77,
             SM_CXVIRTUALSCREEN = 78,
             SM_CYVIRTUALSCREEN = 79
         }

@@ -40,6 +40,7 @@ namespace TELNOTEC
             catch (System.ComponentModel.Win32Exception)
             {
             }
+            process.Dispose();
         }
 
         #endregion
@@ -62,14 +63,16 @@ namespace TELNOTEC
                 string[] coords = pos.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 // Expects two integers separated by a comma. Int32.Parse throws on anything else.
                 Point point = new Point(Int32.Parse(coords[0]), Int32.Parse(coords[1]));
-                if (point.X < 0) point = new Point(0, point.Y);
-                if (point.Y < 0) point = new Point(point.X, 0);
+                // The virtual screen starts left of or above 0 when a monitor lies there.
+                int left = User32.GetSystemMetrics(User32.SystemMetric.SM_XVIRTUALSCREEN), top = User32.GetSystemMetrics(User32.SystemMetric.SM_YVIRTUALSCREEN);
+                if (point.X < left) point = new Point(left, point.Y);
+                if (point.Y < top) point = new Point(point.X, top);
                 // Keeps the form inside the virtual screen, e.g. width 1920, form 400 wide, saved
                 // X 1700 gives X 1520.
-                if (point.X + form.Size.Width > User32.GetSystemMetrics(User32.SystemMetric.SM_CXVIRTUALSCREEN))
-                    point = new Point(User32.GetSystemMetrics(User32.SystemMetric.SM_CXVIRTUALSCREEN) - form.Size.Width, point.Y);
-                if (point.Y + form.Size.Height > User32.GetSystemMetrics(User32.SystemMetric.SM_CYVIRTUALSCREEN))
-                    point = new Point(point.X, User32.GetSystemMetrics(User32.SystemMetric.SM_CYVIRTUALSCREEN) - form.Size.Height);
+                if (point.X + form.Size.Width > left + User32.GetSystemMetrics(User32.SystemMetric.SM_CXVIRTUALSCREEN))
+                    point = new Point(left + User32.GetSystemMetrics(User32.SystemMetric.SM_CXVIRTUALSCREEN) - form.Size.Width, point.Y);
+                if (point.Y + form.Size.Height > top + User32.GetSystemMetrics(User32.SystemMetric.SM_CYVIRTUALSCREEN))
+                    point = new Point(point.X, top + User32.GetSystemMetrics(User32.SystemMetric.SM_CYVIRTUALSCREEN) - form.Size.Height);
                 form.Location = point;
                 // Manual is required, or Windows ignores Location and places the form itself when
                 // it is shown.

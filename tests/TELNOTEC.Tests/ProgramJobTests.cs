@@ -303,7 +303,8 @@ namespace TELNOTEC.Tests
             });
             List<string> seen = new List<string>();
             CommandStation.TurnTableStatusEventHandler lights = (s, turning, ra, ca, t, p, sp) =>
-                seen.Add(turning + " " + (Main.LeftPanel.On ? "L" : "") + (Main.RightPanel.On ? "R" : "") + (Main.ReadyPanel.On ? "ready" : ""));
+                seen.Add(turning + " " + (Main.LeftPanel.On ? "L" : "") + (Main.RightPanel.On ? "R" : "") + (Main.ReadyPanel.On ? "ready" : "")
+                    + (Get<System.Windows.Forms.Timer>(Main.LeftPanel, "blinkTimer").Enabled || Get<System.Windows.Forms.Timer>(Main.RightPanel, "blinkTimer").Enabled ? " blinks" : ""));
             cs.TurnTableStatusChanged += lights;
             try
             {
@@ -312,7 +313,8 @@ namespace TELNOTEC.Tests
                     float from = Ui(() => box.CurrentAngle);
                     Ui(() => Raise(Get<Control>(Main, button), "OnClick", EventArgs.Empty));
                     Until(() => seen.Count > 1 && seen.Last() == "Off ready", button);
-                    Assert.Equal(button.StartsWith("Left") ? "Left L" : "Right R", seen[0]);
+                    // A plain click sends the bridge's left end: the right light blinks until Rotate180 turns the right end.
+                    Assert.Equal(button.StartsWith("Left") ? "Left L" : button.StartsWith("Right") ? "Right R blinks" : "Right R", seen[0]);
                     Assert.NotEqual(from, box.CurrentAngle);
                     if (button.StartsWith("Rotate"))
                         Assert.Equal((from + 180) % 360, box.CurrentAngle);
@@ -525,11 +527,13 @@ namespace TELNOTEC.Tests
             Start();
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "<CommandStation><lnet>");
-            Ui(delegate
-            {
-                cs.lnet.Purge_Time = 120;
-                Assert.False(Main.ImportSettings(false, file));
-            });
+            Ui(() => cs.lnet.Purge_Time = 120);
+            IAsyncResult import = Main.BeginInvoke(new Func<bool>(() => Main.ImportSettings(false, file)));
+            // The failure is told in a message box, which the user closes.
+            Form message = null;
+            Until(() => (message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal)) != null, "the error message");
+            Ui(() => message.Close());
+            Assert.False((bool)Main.EndInvoke(import));
             File.Delete(file);
             Assert.False(CommandStation.Importing);
             Assert.Equal(120, cs.lnet.Purge_Time);

@@ -582,6 +582,11 @@ namespace TELNOTEC {
         /// and "avrdude.exe done" becomes "Programming done".
         /// </summary>
         private void Process_Data(string sender, string s) {
+            // The data events come on thread-pool threads: the line is handled on the window's thread.
+            if(InvokeRequired) {
+                Invoke(new Action<string, string>(Process_Data), sender, s);
+                return;
+            }
             if(s.ToLower().StartsWith("avrdude.exe:"))
                 s = s.Substring(13);
             else if(s.ToLower().StartsWith("avrdude.exe"))

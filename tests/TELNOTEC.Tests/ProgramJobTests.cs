@@ -588,6 +588,26 @@ namespace TELNOTEC.Tests
         }
 
         [Fact]
+        public void FirmwareUpdateShowsTheProgrammersOutputOnTheWindowsThread()
+        {
+            Start();
+            USB_Props usb = Ui(() => Open<USB_Props>("USB_Label"));
+            TextBox status = Get<TextBox>(usb, "programUpdateStatus");
+            bool offThread = false;
+            Ui(() => status.TextChanged += delegate { offThread |= status.InvokeRequired; });
+            // The programmer is looked for beside the test host, so a shell plays it, read as UpdateFirmware reads it.
+            using (Process programmer = new Process())
+            {
+                programmer.StartInfo = new ProcessStartInfo("sh", "-c \"echo 'avrdude.exe: writing'\"") { UseShellExecute = false, RedirectStandardOutput = true };
+                programmer.OutputDataReceived += (DataReceivedEventHandler)Delegate.CreateDelegate(typeof(DataReceivedEventHandler), usb, "Process_OutputDataReceived");
+                programmer.Start();
+                programmer.BeginOutputReadLine();
+                Until(() => status.Text == "writing\r\n", "the programmer's line");
+            }
+            Assert.False(offThread, "The status box was changed off the window's thread.");
+        }
+
+        [Fact]
         public void SettingsFieldsFollowTheirChoices()
         {
             Start();

@@ -5,8 +5,8 @@ namespace TELNOTEC
 {
     /// <summary>
     /// Programming track settings. The current, delay, preamble, packet, acknowledge and repeat
-    /// values are serialized. ProgAddress, ProgCV, ProgValue and ProgStatus carry XmlIgnore and
-    /// restart from their initializers on load.
+    /// values are serialized. ProgAddress, ProgCV, ProgValue, ProgStatus and ProgMode carry
+    /// XmlIgnore and restart from their initializers on load.
     /// </summary>
     public class Programmer : INotifyPropertyChanged
     {
@@ -105,8 +105,8 @@ namespace TELNOTEC
             set { if (_ProgStatus != value) NotifyPropertyChanged(ref _ProgStatus, value, "ProgStatus"); }
         }
 
-        [XmlIgnore]
         private string _ProgMode = "SVC";
+        [XmlIgnore]
         public string ProgMode
         {
             get { return _ProgMode; }

@@ -355,11 +355,13 @@ namespace TELNOTEC {
 
         private string ParentIdPrefix;
         /// <summary>
-        /// Falls back to the serial number when the device key has no ParentIdPrefix value.
+        /// Falls back to the serial number when the device key is missing or has no ParentIdPrefix
+        /// value.
         /// </summary>
         private void GetParentIdPrefix(string sernum) {
             RegistryKey key = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\USB\\" + VIDPID_5XXX + '\\' + sernum);
-            ParentIdPrefix = key.GetValue("ParentIdPrefix") as string;
+            ParentIdPrefix = key == null ? null : key.GetValue("ParentIdPrefix") as string;
+            if(key != null) key.Close();
             if(String.IsNullOrEmpty(ParentIdPrefix)) ParentIdPrefix = sernum;
         }
 
@@ -377,7 +379,9 @@ namespace TELNOTEC {
                                                             + "\\Device Parameters";
             RegistryKey key = Registry.LocalMachine.OpenSubKey(portKey);
             if(key == null) return "";
-            return key.GetValue("PortName") as string;
+            string port = key.GetValue("PortName") as string;
+            key.Close();
+            return port;
         }
 
         // called from within the FWU watcher
@@ -483,14 +487,14 @@ namespace TELNOTEC {
             if(String.IsNullOrEmpty(CommandStation.Instance.COMPortName) || CommandStation.Instance.WriteCOMPort("DR.U:F:" + CommandStation.Instance.SerialNumber, "[DEM]")) {
                 if(!String.IsNullOrEmpty(CommandStation.Instance.COMPortName)) {
                     bool gotEvent = false;
-                    double wentEvent = DateTime.Now.TimeOfDay.TotalSeconds;
+                    DateTime wentEvent = DateTime.UtcNow;
                     while(!gotEvent) {
                         // A silent update makes one blocking wait of 10.5 s. An interactive one
                         // polls every 50 ms and pumps messages, so the UI stays responsive until
                         // the 10-second limit.
                         gotEvent = ProgrammerInserted.WaitOne(silent ? 10500 : 50);
                         if(!silent) Application.DoEvents();
-                        if(DateTime.Now.TimeOfDay.TotalSeconds - wentEvent > 10) {
+                        if((DateTime.UtcNow - wentEvent).TotalSeconds > 10) {
                             break;
                         }
                     }
@@ -518,7 +522,7 @@ namespace TELNOTEC {
                 process.StartInfo.UseShellExecute = false;
                 if(process.Start()) {
                     process.PriorityClass = ProcessPriorityClass.Idle;
-                    double startupUpdate = DateTime.Now.TimeOfDay.TotalSeconds;
+                    DateTime startupUpdate = DateTime.UtcNow;
                     CommandStation.Instance.Log("[FWU] Firmware Update started\n");
                     // Set before output reading starts, so the handlers see it. Silent updates
                     // only log and leave the status box alone.
@@ -537,7 +541,7 @@ namespace TELNOTEC {
                             process.WaitForExit(1000);
                         // After 60 seconds the programmer is killed and the update counts as
                         // failed.
-                        if(DateTime.Now.TimeOfDay.TotalSeconds - startupUpdate > 60) {
+                        if((DateTime.UtcNow - startupUpdate).TotalSeconds > 60) {
                             if(!process.HasExited) process.Kill();
                             MessageBox.Show("Update took too long ( more than 60 seconds ), \n\nterminated " + process.StartInfo.FileName, "DR5052", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             process.ErrorDataReceived -= new DataReceivedEventHandler(Process_ErrorDataReceived);

@@ -228,7 +228,11 @@ namespace TELNOTEC
                                 new Point(0, Size.Height)
                             });
 
+                // Mono's Region setter keeps the old region, which .NET's disposes.
+                Region old = Region;
                 Region = new Region(path);
+                path.Dispose();
+                if (old != null) old.Dispose();
             }
         }
 
@@ -378,7 +382,11 @@ namespace TELNOTEC
                                 new Point(0, Size.Height)
                             });
 
+                // Mono's Region setter keeps the old region, which .NET's disposes.
+                Region old = Region;
                 Region = new Region(path);
+                path.Dispose();
+                if (old != null) old.Dispose();
             }
         }
 
@@ -606,9 +614,9 @@ namespace TELNOTEC
 
         public void Flash(int index, int duration, int count = 1, int pause = 0)
         {
-            // Ignored while the owning form's handle is zero. A panel without a form still
+            // Ignored while the owning form has no handle yet. A panel without a form still
             // flashes.
-            if (FindForm() != null && FindForm().Handle == IntPtr.Zero)
+            if (FindForm() != null && !FindForm().IsHandleCreated)
                 return;
             // duration == 0 --> no flash == Off
             if (duration <= 0)

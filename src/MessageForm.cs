@@ -71,6 +71,8 @@ namespace TELNOTEC
                     form.TopMost = false;
                     form.ControlBox = true;
                     form.ShowDialog();
+                    // A closed modal dialog is only hidden, so it is released here.
+                    form.Dispose();
                 });
             else
                 form.Show();
@@ -82,51 +84,77 @@ namespace TELNOTEC
         }
 
         /// <summary>
+        /// The form's fields change on TELNOTEC's thread, which owns the form once it is shown.
+        /// </summary>
+        private static void Set(MethodInvoker set)
+        {
+            if (CommandStation.Instance.TELNOTEC.InvokeRequired)
+                CommandStation.Instance.TELNOTEC.Invoke(set);
+            else
+                set();
+        }
+
+        /// <summary>
         /// Fields not passed in, such as prompt, caption and icon, keep their last values until the
         /// form is closed.
         /// </summary>
         public static void Show(string text)
         {
-            Instance.MessageLabel.Text = text;
+            Set(delegate { Instance.MessageLabel.Text = text; });
             ShowForm(Instance);
         }
 
         public static void Show(string text, MessageBoxIcon icon)
         {
-            Instance.MessageLabel.Text = text;
-            Instance.IconBox.Image = GetIcon(icon);
+            Set(delegate
+            {
+                Instance.MessageLabel.Text = text;
+                Instance.IconBox.Image = GetIcon(icon);
+            });
             ShowForm(Instance);
         }
 
         public static void Show(string text, string prompt)
         {
-            Instance.MessageLabel.Text = text;
-            Instance.PromptLabel.Text = prompt;
+            Set(delegate
+            {
+                Instance.MessageLabel.Text = text;
+                Instance.PromptLabel.Text = prompt;
+            });
             ShowForm(Instance);
         }
 
         public static void Show(string text, string prompt, MessageBoxIcon icon)
         {
-            Instance.MessageLabel.Text = text;
-            Instance.PromptLabel.Text = prompt;
-            Instance.IconBox.Image = GetIcon(icon);
+            Set(delegate
+            {
+                Instance.MessageLabel.Text = text;
+                Instance.PromptLabel.Text = prompt;
+                Instance.IconBox.Image = GetIcon(icon);
+            });
             ShowForm(Instance);
         }
 
         public static void Show(string text, string prompt, string caption)
         {
-            Instance.MessageLabel.Text = text;
-            Instance.PromptLabel.Text = prompt;
-            Instance.Text = caption;
+            Set(delegate
+            {
+                Instance.MessageLabel.Text = text;
+                Instance.PromptLabel.Text = prompt;
+                Instance.Text = caption;
+            });
             ShowForm(Instance);
         }
 
         public static void Show(string text, string prompt, string caption, MessageBoxIcon icon)
         {
-            Instance.MessageLabel.Text = text;
-            Instance.PromptLabel.Text = prompt;
-            Instance.Text = caption;
-            Instance.IconBox.Image = GetIcon(icon);
+            Set(delegate
+            {
+                Instance.MessageLabel.Text = text;
+                Instance.PromptLabel.Text = prompt;
+                Instance.Text = caption;
+                Instance.IconBox.Image = GetIcon(icon);
+            });
             ShowForm(Instance);
         }
 

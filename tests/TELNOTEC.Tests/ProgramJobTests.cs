@@ -405,6 +405,34 @@ namespace TELNOTEC.Tests
         }
 
         [Fact]
+        public void ScriptPromptChangesOnTheUiThreadAndIsReleasedWhenClosed()
+        {
+            Start();
+            Module_Props window = Ui(() => Open<Module_Props>("moduleLabel"));
+            Script_Panel panel = Get<Script_Panel>(window, "script_Panel1");
+            // As .NET does under a debugger: a control touched off its own thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Ui(delegate
+                {
+                    Get<TabControl>(window, "tabControl1").SelectedTab = Get<TabPage>(window, "ScriptingPage");
+                    Get<TextBox>(panel, "Script").Text = "PROMPT(Information::First) one\r\nPAUSE 300\r\nPROMPT(Warning::Second) two\r\nLOG shown\r\nPAUSE 300\r\nPROMPT(Close)";
+                    Get<Button>(panel, "RunButton").PerformClick();
+                });
+                Until(() => Logged("[DRS] L:shown"), "the second prompt");
+                Form prompt = Ui(() => Application.OpenForms.OfType<MessageForm>().Single());
+                Assert.Equal(new[] { "Second", "two" }, Ui(() => new[] { prompt.Text, Get<Label>(prompt, "MessageLabel").Text }));
+                Until(() => prompt.IsDisposed, "the closed prompt's release");
+                Assert.Empty(Lines("[DRS] L:ERROR"));
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
+        }
+
+        [Fact]
         public void ExitsAreAddedRemovedRotatedAndEdited()
         {
             Start();

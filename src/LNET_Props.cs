@@ -103,6 +103,14 @@ namespace TELNOTEC {
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}
+			// CommandStation and its buses outlive the window, so they must no longer call it.
+			if (disposing) {
+				CommandStation.Instance.FeedbackChanged -= new CommandStation.FeedbackEventHandler(Instance_FeedbackChanged);
+				CommandStation.Instance.LNCVStatus -= new CommandStation.LNCVStatusHandler(Instance_LNCVStatus);
+				CommandStation.Instance.ext88.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(lnet_PropertyChanged);
+				CommandStation.Instance.xnet.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(lnet_PropertyChanged);
+				CommandStation.Instance.rsbus.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(lnet_PropertyChanged);
+			}
 			base.Dispose(disposing);
 		}
 

@@ -17,6 +17,8 @@ namespace TELNOTEC
             {
                 components.Dispose();
             }
+            // CommandStation outlives the window, so it must no longer call it.
+            if (disposing) CommandStation.Instance.Logging -= new CommandStation.LogHandler(Instance_Logging);
             base.Dispose(disposing);
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -273,6 +274,14 @@ namespace TELNOTEC.Tests
             DataGridView grid = Get<DataGridView>(window, "FeedbackContactGrid");
             Until(() => grid.Rows.Count > 1 && Equals(grid.Rows[1].Cells[4].Value, true), "the occupied contact");
             Assert.Contains("Loco: 3 +", grid.Rows[1].Cells[4].ToolTipText);
+            // CommandStation outlives the window, as for a script: after Exit a report is taken without it.
+            Ui(() => Get<Button>(Main, "Exit_Button").PerformClick());
+            Assert.True(SpinWait.SpinUntil(() => window.IsDisposed, 10000));
+            Assert.True(cs.OpenCOMPort(false));
+            cs.WriteCOMPort("DR.F:13:1:lnet:3:+", "[DEM]");
+            cs.WriteCOMPort("DR.Q:V", "[DEM]");
+            Assert.True(SpinWait.SpinUntil(() => Lines("[CS0] V:").Length > 1, 10000), "The unit's answer after the report");
+            Assert.Empty(Lines("[USB] Cannot"));
         }
 
         [Fact]

@@ -402,6 +402,10 @@ namespace TELNOTEC.Tests
             Assert.Matches(@"^\d{4}: kept\s*$", File.ReadAllText(file));
             File.Delete(file);
             Assert.Equal(new[] { "True", "False", file }, new[] { "Logging/ShowTime", "Logging/ToFile", "Logging/FileName" }.Select(k => Key.GetValue(k)));
+            // CommandStation outlives the window: a line logged off the UI thread after Exit is not passed to it.
+            Ui(() => Get<Button>(Main, "Exit_Button").PerformClick());
+            Assert.True(SpinWait.SpinUntil(() => log.IsDisposed, 10000));
+            cs.Log("after exit");
         }
 
         [Fact]

@@ -24,6 +24,7 @@ namespace TELNOTEC
             {
                 components.Dispose();
             }
+            if (disposing) CommandStation.Instance.RailComConfigChanged -= new CommandStation.RailComConfigEventHandler(Instance_RailComConfigChanged);
             base.Dispose(disposing);
         }
 

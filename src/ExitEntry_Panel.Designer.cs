@@ -24,6 +24,13 @@ namespace TELNOTEC
             {
                 components.Dispose();
             }
+            // A removed exit's panel is disposed while the station, its turntable and the window live on.
+            if (disposing)
+            {
+                CommandStation.Instance.PropertyChanged -= new PropertyChangedEventHandler(Instance_PropertyChanged);
+                CommandStation.Instance.tt.PropertyChanged -= new PropertyChangedEventHandler(Tt_PropertyChanged);
+                if (_propertyForm != null) _propertyForm.PropertyChanged -= new PropertyChangedEventHandler(_propertyForm_PropertyChanged);
+            }
             base.Dispose(disposing);
         }
 

@@ -17,6 +17,7 @@ namespace TELNOTEC
             {
                 components.Dispose();
             }
+            if (disposing) CommandStation.Instance.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Instance_PropertyChanged);
             base.Dispose(disposing);
         }
 

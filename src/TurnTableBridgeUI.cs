@@ -147,7 +147,7 @@ namespace TELNOTEC
             {
                 components.Dispose();
             }
-            if (disposing) CommandStation.Instance.PropertyChanged -= Instance_PropertyChanged;
+            if (disposing) CommandStation.Instance.PropertyChanged -= new PropertyChangedEventHandler(Instance_PropertyChanged);
             base.Dispose(disposing);
         }
 

@@ -497,12 +497,12 @@ namespace TELNOTEC
                 // Scale factors from the size captured in OnLoad. For example, 800x400 on a
                 // 1920x1080 screen gives 2.4 and 2.7. The smaller one (2.4) wins, so the form
                 // becomes 1920x960 with its top at (1080 − 960) / 2 = 60.
-                float num = ((float) Screen.GetBounds(this).Width) / ((float) this.orgSize.Width);
-                float num2 = ((float) Screen.GetBounds(this).Height) / ((float) this.orgSize.Height);
+                float scaleX = (float) Screen.GetBounds(this).Width / this.orgSize.Width;
+                float scaleY = (float) Screen.GetBounds(this).Height / this.orgSize.Height;
                 this.orgLocation = base.Location;
-                base.Size = (num < num2) ? new Size(Screen.GetBounds(this).Width, (int) (this.orgSize.Height * num)) : new Size((int) (this.orgSize.Width * num2), Screen.GetBounds(this).Height);
+                base.Size = (scaleX < scaleY) ? new Size(Screen.GetBounds(this).Width, (int) (this.orgSize.Height * scaleX)) : new Size((int) (this.orgSize.Width * scaleY), Screen.GetBounds(this).Height);
                 base.Location = new Point(Screen.GetBounds(this).X, (Screen.GetBounds(this).Height - base.Size.Height) / 2);
-                num = (num < num2) ? num : num2;
+                float scale = (scaleX < scaleY) ? scaleX : scaleY;
                 // Each control is scaled from its stored original location, size and skew, not its
                 // current ones, so repeated toggling never accumulates rounding. Every
                 // HoverButton, HoverLabel, AutoLabel and ValuePanel must have its org values set,
@@ -512,30 +512,30 @@ namespace TELNOTEC
                     HoverButton button = control as HoverButton;
                     if (button != null)
                     {
-                        button.Location = new Point((int) (button.orgLocation.Value.X * num), (int) (button.orgLocation.Value.Y * num));
-                        button.Size = new Size((int) (button.orgSize.Value.Width * num), (int) (button.orgSize.Value.Height * num));
+                        button.Location = new Point((int) (button.orgLocation.Value.X * scale), (int) (button.orgLocation.Value.Y * scale));
+                        button.Size = new Size((int) (button.orgSize.Value.Width * scale), (int) (button.orgSize.Value.Height * scale));
                     }
                     HoverLabel label = control as HoverLabel;
                     if (label != null)
                     {
-                        label.Location = new Point((int) (label.orgLocation.Value.X * num), (int) (label.orgLocation.Value.Y * num));
-                        label.Size = new Size((int) (label.orgSize.Value.Width * num), (int) (label.orgSize.Value.Height * num));
-                        label.Skew = (int) (label.orgSkew.Value * num);
+                        label.Location = new Point((int) (label.orgLocation.Value.X * scale), (int) (label.orgLocation.Value.Y * scale));
+                        label.Size = new Size((int) (label.orgSize.Value.Width * scale), (int) (label.orgSize.Value.Height * scale));
+                        label.Skew = (int) (label.orgSkew.Value * scale);
                     }
-                    AutoLabel label2 = control as AutoLabel;
-                    if (label2 != null)
+                    AutoLabel autoLabel = control as AutoLabel;
+                    if (autoLabel != null)
                     {
-                        label2.Location = new Point((int) (label2.orgLocation.Value.X * num), (int) (label2.orgLocation.Value.Y * num));
-                        label2.Size = new Size((int) (label2.orgSize.Value.Width * num), (int) (label2.orgSize.Value.Height * num));
+                        autoLabel.Location = new Point((int) (autoLabel.orgLocation.Value.X * scale), (int) (autoLabel.orgLocation.Value.Y * scale));
+                        autoLabel.Size = new Size((int) (autoLabel.orgSize.Value.Width * scale), (int) (autoLabel.orgSize.Value.Height * scale));
                         // AutoLabel text is 16 px Tahoma bold at normal size, so the font is
                         // rebuilt at 16 × factor, and back to 16 px on restore.
-                        label2.Font = new Font("Tahoma", 16f * num, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+                        autoLabel.Font = new Font("Tahoma", 16f * scale, FontStyle.Bold, GraphicsUnit.Pixel, 0);
                     }
                     ValuePanel panel = control as ValuePanel;
                     if (panel != null)
                     {
-                        panel.Location = new Point((int) (panel.orgLocation.Value.X * num), (int) (panel.orgLocation.Value.Y * num));
-                        panel.Size = new Size((int) (panel.orgSize.Value.Width * num), (int) (panel.orgSize.Value.Height * num));
+                        panel.Location = new Point((int) (panel.orgLocation.Value.X * scale), (int) (panel.orgLocation.Value.Y * scale));
+                        panel.Size = new Size((int) (panel.orgSize.Value.Width * scale), (int) (panel.orgSize.Value.Height * scale));
                     }
                 }
                 this.maximized = true;
@@ -544,33 +544,33 @@ namespace TELNOTEC
             {
                 base.Size = this.orgSize;
                 base.Location = this.orgLocation;
-                foreach (Control control2 in this.Controls)
+                foreach (Control control in this.Controls)
                 {
-                    HoverButton button2 = control2 as HoverButton;
-                    if (button2 != null)
+                    HoverButton button = control as HoverButton;
+                    if (button != null)
                     {
-                        button2.Location = button2.orgLocation.Value;
-                        button2.Size = button2.orgSize.Value;
+                        button.Location = button.orgLocation.Value;
+                        button.Size = button.orgSize.Value;
                     }
-                    HoverLabel label3 = control2 as HoverLabel;
-                    if (label3 != null)
+                    HoverLabel label = control as HoverLabel;
+                    if (label != null)
                     {
-                        label3.Location = label3.orgLocation.Value;
-                        label3.Size = label3.orgSize.Value;
-                        label3.Skew = (int) label3.orgSkew.Value;
+                        label.Location = label.orgLocation.Value;
+                        label.Size = label.orgSize.Value;
+                        label.Skew = label.orgSkew.Value;
                     }
-                    AutoLabel label4 = control2 as AutoLabel;
-                    if (label4 != null)
+                    AutoLabel autoLabel = control as AutoLabel;
+                    if (autoLabel != null)
                     {
-                        label4.Location = label4.orgLocation.Value;
-                        label4.Size = label4.orgSize.Value;
-                        label4.Font = new Font("Tahoma", 16f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+                        autoLabel.Location = autoLabel.orgLocation.Value;
+                        autoLabel.Size = autoLabel.orgSize.Value;
+                        autoLabel.Font = new Font("Tahoma", 16f, FontStyle.Bold, GraphicsUnit.Pixel, 0);
                     }
-                    ValuePanel panel2 = control2 as ValuePanel;
-                    if (panel2 != null)
+                    ValuePanel panel = control as ValuePanel;
+                    if (panel != null)
                     {
-                        panel2.Location = panel2.orgLocation.Value;
-                        panel2.Size = panel2.orgSize.Value;
+                        panel.Location = panel.orgLocation.Value;
+                        panel.Size = panel.orgSize.Value;
                     }
                 }
                 this.maximized = false;

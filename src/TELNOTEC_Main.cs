@@ -54,8 +54,7 @@ namespace TELNOTEC
         public TELNOTEC_Main()
         {
             this.InitializeComponent();
-            CommandStation instance = CommandStation.Instance;
-            instance.TELNOTEC = this;
+            CommandStation.Instance.TELNOTEC = this;
             this.USB_RXTimer.Tick += new EventHandler(this.USB_RXTimer_Tick);
             // The first RX tick comes after 300 to 2999 ms. The fixed seeds give the same flicker
             // pattern on every run.
@@ -620,14 +619,14 @@ namespace TELNOTEC
             this.USB_Label.ClickForm = new USB_Props();
             if (((CommandStation.Instance.ConnectVia == CommandStation.ConnectionVia.COM) && !string.IsNullOrEmpty(CommandStation.Instance.COMPortName)) || ((CommandStation.Instance.ConnectVia == CommandStation.ConnectionVia.Network) && !string.IsNullOrEmpty(CommandStation.Instance.IPAddress)))
             {
-                bool flag = false;
+                bool openedHere = false;
                 // The port is opened here only while still in demo and a real connection type is
-                // configured. flag records that this call opened it.
+                // configured. openedHere records that this call opened it.
                 if (CommandStation.Instance.IsDemo && (CommandStation.Instance.ConnectVia != CommandStation.ConnectionVia.Demo))
                 {
                     if (CommandStation.Instance.OpenCOMPort(true))
                     {
-                        flag = true;
+                        openedHere = true;
                     }
                     else
                     {
@@ -637,7 +636,7 @@ namespace TELNOTEC
                 // The device is queried only when out of demo and, for COM, only if this method
                 // opened the port. USB additionally sends "DR.U:O" before the version and P
                 // queries.
-                if (!CommandStation.Instance.IsDemo && ((CommandStation.Instance.ConnectVia != CommandStation.ConnectionVia.COM) || flag))
+                if (!CommandStation.Instance.IsDemo && ((CommandStation.Instance.ConnectVia != CommandStation.ConnectionVia.COM) || openedHere))
                 {
                     if (CommandStation.Instance.ConnectVia == CommandStation.ConnectionVia.USB)
                     {

@@ -46,9 +46,9 @@ namespace TELNOTEC
         private HoverLabel OpenManual_Label;
         public HoverLabel globalLabel;
         public OnOffPanel StatusLed_Panel;
-        private Random USB_RXRandom = new Random(0x205);
+        private Random USB_RXRandom = new Random(517);
         private Timer USB_RXTimer = new Timer();
-        private Random USB_TXRandom = new Random(0xe7);
+        private Random USB_TXRandom = new Random(231);
         private Timer USB_TXTimer = new Timer();
 
         public TELNOTEC_Main()
@@ -58,11 +58,11 @@ namespace TELNOTEC
             this.USB_RXTimer.Tick += new EventHandler(this.USB_RXTimer_Tick);
             // The first RX tick comes after 300 to 2999 ms. The fixed seeds give the same flicker
             // pattern on every run.
-            this.USB_RXTimer.Interval = this.USB_RXRandom.Next(300, 0xbb8);
+            this.USB_RXTimer.Interval = this.USB_RXRandom.Next(300, 3000);
             this.USB_RXTimer.Enabled = true;
             this.USB_TXTimer.Tick += new EventHandler(this.USB_TXTimer_Tick);
             this.ContinueTimer.Tick += new EventHandler(this.ContinueTimer_Tick);
-            this.ContinueTimer.Interval = 0x2710;
+            this.ContinueTimer.Interval = 10000;
             // The status event handler and the serial-number binding both use the instance current
             // at construction.
             this.commandStationBindingSource.Add(CommandStation.Instance);
@@ -654,7 +654,7 @@ namespace TELNOTEC
                 CommandStation.Instance.SerialNumber = "DEMO";
             }
             this.ReadyPanel.On = true;
-            this.StatusLed_Panel.Flash(0x4b, 1, 0x7d0);
+            this.StatusLed_Panel.Flash(75, 1, 2000);
         }
 
         private void OnMouseDown(object sender, MouseEventArgs e)
@@ -745,7 +745,7 @@ namespace TELNOTEC
                 // In demo, each RX flash schedules the next one 200 to 9999 ms later and arms the
                 // one-shot TX timer 50 to 399 ms later, so a TX flash follows each RX flash.
                 // Outside demo the ticks do nothing.
-                this.USB_RXTimer.Interval = this.USB_RXRandom.Next(200, 0x2710);
+                this.USB_RXTimer.Interval = this.USB_RXRandom.Next(200, 10000);
                 this.USB_RXLed_Panel.Flash(50, 3, 0);
                 this.USB_TXTimer.Interval = this.USB_TXRandom.Next(50, 400);
                 this.USB_TXTimer.Enabled = true;

@@ -499,7 +499,7 @@ namespace TELNOTEC
                 Type type = property.PropertyType;
                 double value = pair.Value * key.Scale + key.Offset;
                 property.SetValue(target, type == typeof(bool) ? value != 0 : type == typeof(float) ? (float)value
-                    : type.IsEnum ? Enum.ToObject(type, (int)value) : (object)(int)Math.Round(value), null);
+                    : type.IsEnum ? Enum.ToObject(type, (int)value) : (int)Math.Round(value), null);
             }
         }
 

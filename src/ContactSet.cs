@@ -10,8 +10,8 @@ namespace TELNOTEC
             Addr = new int [8];  
             Pol = new char [8];  
 
-            for (int Bit = 0; Bit < 8; Bit++)
-                Bus[Bit] = BUS_t.none;
+            for (int i = 0; i < 8; i++)
+                Bus[i] = BUS_t.none;
         }
         public enum BUS_t
         {

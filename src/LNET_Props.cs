@@ -107,9 +107,9 @@ namespace TELNOTEC {
 			if (disposing) {
 				CommandStation.Instance.FeedbackChanged -= new CommandStation.FeedbackEventHandler(Instance_FeedbackChanged);
 				CommandStation.Instance.LNCVStatus -= new CommandStation.LNCVStatusHandler(Instance_LNCVStatus);
-				CommandStation.Instance.ext88.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(lnet_PropertyChanged);
-				CommandStation.Instance.xnet.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(lnet_PropertyChanged);
-				CommandStation.Instance.rsbus.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(lnet_PropertyChanged);
+				CommandStation.Instance.ext88.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Bus_PropertyChanged);
+				CommandStation.Instance.xnet.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Bus_PropertyChanged);
+				CommandStation.Instance.rsbus.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Bus_PropertyChanged);
 			}
 			base.Dispose(disposing);
 		}
@@ -1237,9 +1237,9 @@ namespace TELNOTEC {
 			CommandStation.Instance.LNCVStatus += new CommandStation.LNCVStatusHandler(Instance_LNCVStatus);
 			// The other buses report through this handler because their contact ranges decide the
 			// colour and conflict marks in the LocoNet grid.
-			CommandStation.Instance.ext88.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(lnet_PropertyChanged);
-			CommandStation.Instance.xnet.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(lnet_PropertyChanged);
-			CommandStation.Instance.rsbus.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(lnet_PropertyChanged);
+			CommandStation.Instance.ext88.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Bus_PropertyChanged);
+			CommandStation.Instance.xnet.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Bus_PropertyChanged);
+			CommandStation.Instance.rsbus.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Bus_PropertyChanged);
 			lnet = CommandStation.Instance.lnet;
 		}
 
@@ -1271,7 +1271,7 @@ namespace TELNOTEC {
 		/// A change to any bus's contact range re-colours the whole grid, but only while it is
 		/// visible.
 		/// </summary>
-		private void lnet_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
+		private void Bus_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
 			if (e.PropertyName.Equals("R_BusContactCount") ||
 					e.PropertyName.Equals("R_BusFirstContact") ||
 					e.PropertyName.Equals("RS_ContactCount") ||

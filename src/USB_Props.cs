@@ -487,14 +487,14 @@ namespace TELNOTEC {
             if(String.IsNullOrEmpty(CommandStation.Instance.COMPortName) || CommandStation.Instance.WriteCOMPort("DR.U:F:" + CommandStation.Instance.SerialNumber, "[DEM]")) {
                 if(!String.IsNullOrEmpty(CommandStation.Instance.COMPortName)) {
                     bool gotEvent = false;
-                    DateTime wentEvent = DateTime.UtcNow;
+                    DateTime waitStart = DateTime.UtcNow;
                     while(!gotEvent) {
                         // A silent update makes one blocking wait of 10.5 s. An interactive one
                         // polls every 50 ms and pumps messages, so the UI stays responsive until
                         // the 10-second limit.
                         gotEvent = ProgrammerInserted.WaitOne(silent ? 10500 : 50);
                         if(!silent) Application.DoEvents();
-                        if((DateTime.UtcNow - wentEvent).TotalSeconds > 10) {
+                        if((DateTime.UtcNow - waitStart).TotalSeconds > 10) {
                             break;
                         }
                     }

@@ -1372,7 +1372,7 @@ namespace TELNOTEC {
 			ContactSet contactSet = CommandStation.Instance.lnet.LN_Contacts[row.Index];
 			for (int index = 0; index != 8; index++) {
 				bool mS88Bus = false;
-				bool mLnBus = CommandStation.Instance.xnet.ContainsContact(bitAddress + index);
+				bool mFbBus = CommandStation.Instance.xnet.ContainsContact(bitAddress + index);
 				bool mRsBus = CommandStation.Instance.rsbus.ContainsContact(bitAddress + index);
 				bool mLnNet = contactSet.Bus[index] == ContactSet.BUS_t.lnet;
 				bool mRc = contactSet.Bus[index] == ContactSet.BUS_t.RC;
@@ -1388,14 +1388,14 @@ namespace TELNOTEC {
 				}
 				// A conflict is LocoNet together with FB-Bus, RS-Bus or RailCom, or FB-Bus
 				// together with RS-Bus or RailCom. RS-Bus with RailCom alone is not marked.
-				if ((mLnNet && mS88Bus) || (mLnNet && mLnBus) || (mLnNet && mRsBus) || (mLnNet && mRc) || 
-					(mS88Bus && mLnBus) || (mS88Bus && mRsBus) || (mS88Bus && mRc) || 
-					(mLnBus && mRsBus) || (mLnBus && mRc)) {
+				if ((mLnNet && mS88Bus) || (mLnNet && mFbBus) || (mLnNet && mRsBus) || (mLnNet && mRc) || 
+					(mS88Bus && mFbBus) || (mS88Bus && mRsBus) || (mS88Bus && mRc) || 
+					(mFbBus && mRsBus) || (mFbBus && mRc)) {
 					tootTip += " CONFLICT !! ";
 					row.Cells[index].Style.BackColor = Color.Red;
 				} else if (mS88Bus) {
 					row.Cells[index].Style.BackColor = Color.LightCoral;
-				} else if (mLnBus) {
+				} else if (mFbBus) {
 					row.Cells[index].Style.BackColor = Color.Khaki;
 				} else if (mRsBus) {
 					row.Cells[index].Style.BackColor = Color.Plum;
@@ -1403,11 +1403,11 @@ namespace TELNOTEC {
 					row.Cells[index].Style.BackColor = row.DefaultCellStyle.BackColor;
 				}
 
-				if (mLnNet | mS88Bus | mLnBus | mRsBus| mRc) 
+				if (mLnNet | mS88Bus | mFbBus | mRsBus| mRc) 
 					tootTip += " contact is on ";
 				if (mLnNet) tootTip += " LocoNet";
 				if (mS88Bus) tootTip += " s88-Bus";
-				if (mLnBus) tootTip += " FB-Bus";
+				if (mFbBus) tootTip += " FB-Bus";
 				if (mRsBus) tootTip += " RS-Bus";
 				if (mRc) tootTip += " RailCom";
 				// A loco number is shown only for LocoNet or RailCom contacts that have a nonzero

@@ -1247,7 +1247,7 @@ namespace TELNOTEC {
 			// The cast truncates toward zero before the 1 is subtracted. At the designer's minimum
 			// of 1.10, 1.10 * 64 / 3.3 = 21.33, which gives 21 - 1 = 20. At the maximum of 2.3 it
 			// gives 44.6, so 43 is sent.
-			int compValue = (int)(CommandStation.Instance.lnet.Comparator_Tuning * 64 / (decimal)3.3) - 1;
+			int compValue = (int)(CommandStation.Instance.lnet.Comparator_Tuning * 64 / 3.3M) - 1;
 			// Every Settings value goes out in one command line in a fixed key order, so the keys
 			// FR, PT, FT, BT, CT, SR and RR must stay paired with their values.
 			CommandStation.Instance.WriteCOMPort("DR.C:LN FR " +
@@ -1526,13 +1526,13 @@ namespace TELNOTEC {
 			StartProg();
 			// This uses the fixed address 65535 and CV 0 instead of the entered module address.
 			// Only the product number comes from the form.
-			CommandStation.Instance.WriteCOMPort("DR.Q:X:LN:" + lnet.LNCVProduct + ":" + (0xFFFF + 0) + " CV " + 0, "[DEM]");
+			CommandStation.Instance.WriteCOMPort("DR.Q:X:LN:" + lnet.LNCVProduct + ":" + 0xFFFF + " CV " + 0, "[DEM]");
 		}
 
 		private void Address_Write_Button_Click(object sender, EventArgs e) {
 			StartProg();
 			// The entered address is sent as the value of CV 0, on the fixed address 65535.
-			CommandStation.Instance.WriteCOMPort("DR.X:LN:" + lnet.LNCVProduct + ":" + (0xFFFF + 0) + " CV " + 0 + "=" + lnet.LNCVAddress, "[DEM]");
+			CommandStation.Instance.WriteCOMPort("DR.X:LN:" + lnet.LNCVProduct + ":" + 0xFFFF + " CV " + 0 + "=" + lnet.LNCVAddress, "[DEM]");
 		}
 
 		/// <summary>

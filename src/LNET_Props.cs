@@ -1312,46 +1312,29 @@ namespace TELNOTEC {
 				contactSet.Bus[bitAddress % 8] = bus;
 				contactSet.Addr[bitAddress % 8] = address;
 				contactSet.Pol[bitAddress % 8] = polarity;
-				bool? occupied;
 				if (0 == (bitAddress % 8)) {
-					DataGridViewCell cell = row.Cells[0];
-					occupied = contactSet.Bit0 = state == OnOff.On ? true : false;
-					cell.Value = occupied;
+					row.Cells[0].Value = contactSet.Bit0 = state == OnOff.On ? true : false;
 				}
 				if (1 == (bitAddress % 8)) {
-					DataGridViewCell cell = row.Cells[1];
-					occupied = contactSet.Bit1 = state == OnOff.On ? true : false;
-					cell.Value = occupied;
+					row.Cells[1].Value = contactSet.Bit1 = state == OnOff.On ? true : false;
 				}
 				if (2 == (bitAddress % 8)) {
-					DataGridViewCell cell = row.Cells[2];
-					occupied = contactSet.Bit2 = state == OnOff.On ? true : false;
-					cell.Value = occupied;
+					row.Cells[2].Value = contactSet.Bit2 = state == OnOff.On ? true : false;
 				}
 				if (3 == (bitAddress % 8)) {
-					DataGridViewCell cell = row.Cells[3];
-					occupied = contactSet.Bit3 = state == OnOff.On ? true : false;
-					cell.Value = occupied;
+					row.Cells[3].Value = contactSet.Bit3 = state == OnOff.On ? true : false;
 				}
 				if (4 == (bitAddress % 8)) {
-					DataGridViewCell cell = row.Cells[4];
-					occupied = contactSet.Bit4 = state == OnOff.On ? true : false;
-					cell.Value = occupied;
+					row.Cells[4].Value = contactSet.Bit4 = state == OnOff.On ? true : false;
 				}
 				if (5 == (bitAddress % 8)) {
-					DataGridViewCell cell = row.Cells[5];
-					occupied = contactSet.Bit5 = state == OnOff.On ? true : false;
-					cell.Value = occupied;
+					row.Cells[5].Value = contactSet.Bit5 = state == OnOff.On ? true : false;
 				}
 				if (6 == (bitAddress % 8)) {
-					DataGridViewCell cell = row.Cells[6];
-					occupied = contactSet.Bit6 = state == OnOff.On ? true : false;
-					cell.Value = occupied;
+					row.Cells[6].Value = contactSet.Bit6 = state == OnOff.On ? true : false;
 				}
 				if (7 == (bitAddress % 8)) {
-					DataGridViewCell cell = row.Cells[7];
-					occupied = contactSet.Bit7 = state == OnOff.On ? true : false;
-					cell.Value = occupied;
+					row.Cells[7].Value = contactSet.Bit7 = state == OnOff.On ? true : false;
 				}
 				UpdateRow(row);
 				// This ends with the changed cell selected. With MultiSelect off, the selection

@@ -944,7 +944,7 @@ namespace TELNOTEC
             MessageBoxIcon? icon = tokens.Length > 1 ? Enum.Parse(typeof(MessageBoxIcon), tokens[1], true) as MessageBoxIcon? : new MessageBoxIcon?(MessageBoxIcon.Information);
             MessageBoxDefaultButton? defbtn = tokens.Length > 2 ? Enum.Parse(typeof(MessageBoxDefaultButton), tokens[2], true) as MessageBoxDefaultButton? : new MessageBoxDefaultButton?(MessageBoxDefaultButton.Button1);
 
-            return MessageBox.Show(((String)args).Replace("\\n", "\n").Replace("\\t", "\t"), "DR5052 Script", buttons.HasValue ? (MessageBoxButtons)buttons.Value : 0, icon.HasValue ? (MessageBoxIcon)icon.Value : MessageBoxIcon.Information, defbtn.HasValue ? (MessageBoxDefaultButton)defbtn.Value : 0).ToString();
+            return MessageBox.Show(args.Replace("\\n", "\n").Replace("\\t", "\t"), "DR5052 Script", buttons.HasValue ? buttons.Value : 0, icon.HasValue ? icon.Value : MessageBoxIcon.Information, defbtn.HasValue ? defbtn.Value : 0).ToString();
         }
 
         private string PromptHandler(string parms, string args)
@@ -965,7 +965,7 @@ namespace TELNOTEC
                 string sound = tokens.Length > 1 && !String.IsNullOrEmpty(tokens[1]) ? tokens[1] : String.Empty;
                 string temp = tokens.Length > 2 && !String.IsNullOrEmpty(tokens[2]) ? tokens[2] : "DR5052 Script";
 
-                MessageForm.Show(((String)args).Replace("\\n", "\n").Replace("\\t", "\t"), sound, temp, icon.HasValue ? (MessageBoxIcon)icon.Value : 0);
+                MessageForm.Show(args.Replace("\\n", "\n").Replace("\\t", "\t"), sound, temp, icon.HasValue ? icon.Value : 0);
                 return true.ToString();
             }
         }

@@ -949,7 +949,7 @@ namespace TELNOTEC
 
         private string PromptHandler(string parms, string args)
         {   
-            // Split on ':' only, so an empty field keeps its default, as in PROMPT(:sound).
+            // Split on ':' only, so an empty field keeps its default, as in PROMPT(:prompt).
             // PROMPT(Close) closes the prompt.
             string[] tokens = 
                 !String.IsNullOrEmpty(parms) ? parms.Split(new Char[] { ':' }) : new string[] { };
@@ -962,10 +962,10 @@ namespace TELNOTEC
             else
             {
                 MessageBoxIcon? icon = (tokens.Length > 0) && !String.IsNullOrEmpty(tokens[0]) ? Enum.Parse(typeof(MessageBoxIcon), tokens[0], true) as MessageBoxIcon? : new MessageBoxIcon?(MessageBoxIcon.Information);
-                string sound = tokens.Length > 1 && !String.IsNullOrEmpty(tokens[1]) ? tokens[1] : String.Empty;
-                string temp = tokens.Length > 2 && !String.IsNullOrEmpty(tokens[2]) ? tokens[2] : "DR5052 Script";
+                string prompt = tokens.Length > 1 && !String.IsNullOrEmpty(tokens[1]) ? tokens[1] : String.Empty;
+                string caption = tokens.Length > 2 && !String.IsNullOrEmpty(tokens[2]) ? tokens[2] : "DR5052 Script";
 
-                MessageForm.Show(args.Replace("\\n", "\n").Replace("\\t", "\t"), sound, temp, icon.HasValue ? icon.Value : 0);
+                MessageForm.Show(args.Replace("\\n", "\n").Replace("\\t", "\t"), prompt, caption, icon.HasValue ? icon.Value : 0);
                 return true.ToString();
             }
         }
@@ -1163,26 +1163,26 @@ namespace TELNOTEC
             int index = 0;
             for(; match.Success; match = match.NextMatch()) 
             {
-                string temp = match.Value.Substring(1);
+                string name = match.Value.Substring(1);
                 if (match.Index > index)
                     retval += input.Substring(index, match.Index - index);
                 // A doubled '$' reads the innermost event. Otherwise a variable expands to its
                 // value. A keyword name runs with the rest of the input as its own parms and args
                 // and ends the expansion, so it must come last: in "$RANDOM(6) > 3", RANDOM gets
                 // args "> 3".
-                if (temp[0] == '$')
+                if (name[0] == '$')
                 {
-                    switch (temp)
+                    switch (name)
                     {
                         case "$EVENT": if(eventstack.Count > 0) retval += eventstack.Peek().name; break;
                         case "$PARMS": if(eventstack.Count > 0) retval += eventstack.Peek().parms; break;
                         case "$ARGS": if(eventstack.Count > 0) retval += eventstack.Peek().args; break;
                     }
                 }
-                else if (vars.ContainsKey(temp))
-                    retval += vars[temp];
-                else if (keywords.ContainsKey(temp))
-                    return retval + EvalLine(temp + input.Substring(match.Index + match.Length));
+                else if (vars.ContainsKey(name))
+                    retval += vars[name];
+                else if (keywords.ContainsKey(name))
+                    return retval + EvalLine(name + input.Substring(match.Index + match.Length));
                 // Any name that is neither a variable nor a keyword leaves nothing behind, since
                 // index moves past it.
                 index = match.Index + match.Length;

@@ -290,12 +290,12 @@ namespace TELNOTEC
       if (!_countChanging)
       {
         _countChanging = true;
-        int intValue = (int)S88ContactCount.Value;
+        int contactCount = (int)S88ContactCount.Value;
         // A remainder of 1 to 8 is covered by one 8-contact module, and a remainder of 9 to 15 by
         // one more 16-contact module. For example, 40 gives 2 sixteens and 1 eight, and 60 gives 4
         // sixteens and 0 eights.
-        int sixteens = intValue / 16 + (intValue % 16 > 8 ? 1 : 0);
-        int eights = (intValue % 16) > 0 && (intValue % 16) < 9 ? 1 : 0;
+        int sixteens = contactCount / 16 + (contactCount % 16 > 8 ? 1 : 0);
+        int eights = (contactCount % 16) > 0 && (contactCount % 16) < 9 ? 1 : 0;
         SixteenModuleCount.Value = sixteens;
         EightModuleCount.Value = eights;
         _countChanging = false;

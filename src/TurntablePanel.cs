@@ -59,11 +59,11 @@ namespace TELNOTEC
                 // attaching the source would push the model's values over the designer's.
                 // BindingMember names the model property and PropertyName names the control
                 // property, and they differ in places such as AngleIncrement / BridgeExitAperture.
-                foreach (Binding TurnTableBindings in TurnTable.DataBindings)
+                foreach (Binding binding in TurnTable.DataBindings)
                 {
-                    System.Reflection.PropertyInfo pib = typeof(TurnTable).GetProperty(TurnTableBindings.BindingMemberInfo.BindingMember);
-                    System.Reflection.PropertyInfo pic = TurnTable.GetType().GetProperty(TurnTableBindings.PropertyName);
-                    pib.SetValue(CommandStation.Instance.tt, pic.GetValue(TurnTable, null), null);
+                    System.Reflection.PropertyInfo modelProperty = typeof(TurnTable).GetProperty(binding.BindingMemberInfo.BindingMember);
+                    System.Reflection.PropertyInfo controlProperty = TurnTable.GetType().GetProperty(binding.PropertyName);
+                    modelProperty.SetValue(CommandStation.Instance.tt, controlProperty.GetValue(TurnTable, null), null);
 
                 }
 
@@ -76,9 +76,9 @@ namespace TELNOTEC
 
                 // A stored turntable replaces the whole model. Otherwise the current model keeps
                 // its seeded values and only its saved state is loaded.
-                TurnTable ptt = CommandStation.Instance.tt.LoadFromRegistry();
-                if (ptt != null)
-                    CommandStation.Instance.tt = ptt;
+                TurnTable storedTT = CommandStation.Instance.tt.LoadFromRegistry();
+                if (storedTT != null)
+                    CommandStation.Instance.tt = storedTT;
                 else 
                     InitTT();
                 
@@ -522,7 +522,7 @@ namespace TELNOTEC
             {
                 // The angle is kept before removal so that a replacement selection can be found by
                 // angle afterwards.
-                float newAngle = CommandStation.Instance.tt.ExitEntries[index].Angle;
+                float removedAngle = CommandStation.Instance.tt.ExitEntries[index].Angle;
                 ExitEntry_Panel ep = ExitEntriesTableLayout.Controls[index] as ExitEntry_Panel;
                 bool isActive = ep.ExitEntry.Active;
                 // The handlers are unhooked and the panel disposed before the entry leaves the
@@ -552,7 +552,7 @@ namespace TELNOTEC
                 SelectedIndex = index;
                 if (SelectedIndex == -1)
                 {
-                    TurntablePictureBox.ExitEntry nextEntry = TurnTable.ExitEntryNext(newAngle);
+                    TurntablePictureBox.ExitEntry nextEntry = TurnTable.ExitEntryNext(removedAngle);
                     if (SelectedEntryChanged != null)
                         SelectedEntryChanged(this, new TurntablePictureBox.ExitEntryEventArgs { ExitEntry = nextEntry });
                     TurnTable.SelectedEntry = nextEntry;

@@ -218,11 +218,11 @@ namespace TELNOTEC {
                 undoConfig = CommandStation.Instance.tt.ToString();
             }
             else if (wasDirty) {
-                TurnTable tmpTT = CommandStation.Instance.tt.FromString(undoConfig);
-                if (tmpTT!=null) {
+                TurnTable restoredTT = CommandStation.Instance.tt.FromString(undoConfig);
+                if (restoredTT!=null) {
                     ((ISupportInitialize)TurntablePanel.TurnTable).BeginInit();
-                    CommandStation.Instance.tt = tmpTT;
-                    TurntablePanel.TurnTable.ExitEntries = tmpTT.ExitEntries;
+                    CommandStation.Instance.tt = restoredTT;
+                    TurntablePanel.TurnTable.ExitEntries = restoredTT.ExitEntries;
                     ((ISupportInitialize)TurntablePanel.TurnTable).EndInit();
                 }
             }

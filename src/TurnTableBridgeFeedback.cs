@@ -42,8 +42,6 @@ namespace TELNOTEC
         /// <param name="e"><see cref="System.ComponentModel.PropertyChangedEventArgs"/> the arguments including the name of the changed property.</param>
         private void Global_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            int result;
-
             // OccupiedFeedBack_ValueChanged and OccupiedBlock_ValueChanged raise this event by
             // writing Global themselves. This flag skips those echoes so only changes made
             // elsewhere are copied back.
@@ -55,14 +53,14 @@ namespace TELNOTEC
                     // block address. The address must lie within 0 to 4096, or setting Value
                     // throws. If the value differs from the control's, OccupiedBlock_ValueChanged
                     // runs and sends RailComConfig.
-                    OccupiedBlock.Value = result = CommandStation.Instance.tt.BridgeBlock = CommandStation.Instance.rc.Global.BlockAddress;
+                    OccupiedBlock.Value = CommandStation.Instance.tt.BridgeBlock = CommandStation.Instance.rc.Global.BlockAddress;
                 }
 
                 if (e.PropertyName == "FeedBackAddress")
                 {
                     // Same rule as the block address: 0 to 4096. A differing value triggers
                     // OccupiedFeedBack_ValueChanged.
-                    OccupiedFeedBack.Value = result = CommandStation.Instance.tt.BridgeFeedback = CommandStation.Instance.rc.Global.FeedBackAddress;
+                    OccupiedFeedBack.Value = CommandStation.Instance.tt.BridgeFeedback = CommandStation.Instance.rc.Global.FeedBackAddress;
                 }
             }
         }

@@ -12,7 +12,6 @@ namespace TELNOTEC {
 				// to select.
 				this.PWMFrequency.DataBindings.Add(new Binding("SelectedIndex", this.TurntableBindingSource, "BridgeMotorPWMLowFreq", true, DataSourceUpdateMode.OnPropertyChanged));
 				this.PWMFrequency.SelectedIndex = CommandStation.Instance.tt.BridgeMotorPWMLowFreq;
-				return;
 		}
 
 		#endregion Constructors 

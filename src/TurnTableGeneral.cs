@@ -176,16 +176,16 @@ namespace TELNOTEC
                 foreach (TurntablePictureBox.ExitEntry item in CommandStation.Instance.tt.ExitEntries)
                     if (item.Active)
                         count++;
-                int mod8 = count / 8;
-                int module;
+                int fullGroups = count / 8;
+                int partialGroup;
                 if (count % 8 == 0)
-                    module = 0;
+                    partialGroup = 0;
                 else
-                    module = 1;
+                    partialGroup = 1;
                 // Active exits are counted in groups of eight, rounded up, with 16 contacts per
                 // group. For example, 9 active exits give 9 / 8 = 1 plus 1 for the remainder, so
                 // (1 + 1) * 16 = 32 contacts. With no active exit the count stays 0.
-                cnt = (mod8 + module) * 16;
+                cnt = (fullGroups + partialGroup) * 16;
             }
             CommandStation.Instance.ext88.S88ContactCount = cnt;
             // One extra contact is added on top of the count above. This also applies when the

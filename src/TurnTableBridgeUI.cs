@@ -123,8 +123,8 @@ namespace TELNOTEC
                 // motor speed. With speeds 100 and 50, the result is twice the fast time, at most
                 // the box's maximum. These writes fire their own handlers, which update StepSlow
                 // and StepLow in turn.
-                Rotate180inSlow.Value = Math.Min(Rotate180inSlow.Maximum, Rotate180in.Value * ((decimal)CommandStation.Instance.tt.BridgeMotorFastSpeed / (decimal)CommandStation.Instance.tt.BridgeMotorSlowSpeed));
-                Rotate180inLow.Value = Math.Min(Rotate180inLow.Maximum, Rotate180in.Value * ((decimal)CommandStation.Instance.tt.BridgeMotorFastSpeed / (decimal)CommandStation.Instance.tt.BridgeMotorLowSpeed));
+                Rotate180inSlow.Value = Math.Min(Rotate180inSlow.Maximum, Rotate180in.Value * ((decimal)CommandStation.Instance.tt.BridgeMotorFastSpeed / CommandStation.Instance.tt.BridgeMotorSlowSpeed));
+                Rotate180inLow.Value = Math.Min(Rotate180inLow.Maximum, Rotate180in.Value * ((decimal)CommandStation.Instance.tt.BridgeMotorFastSpeed / CommandStation.Instance.tt.BridgeMotorLowSpeed));
             }
             setting180 = false;
         }

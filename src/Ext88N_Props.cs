@@ -382,13 +382,13 @@ namespace TELNOTEC
 
     private void S88ControlCount_ValueChanged(object sender, EventArgs e)
     {
-      // Each change removes or adds one module, always at the end of the list.
-      if (S88ControlCount.Value < CommandStation.Instance.ext88.ext88Modules.Count)
+      // Each pass removes or adds one module, always at the end of the list, until the list holds the count.
+      while (S88ControlCount.Value < CommandStation.Instance.ext88.ext88Modules.Count)
       {
         CommandStation.Instance.ext88.ext88Modules.RemoveAt(CommandStation.Instance.ext88.ext88Modules.Count - 1);
         ext88ModulesBindingSource.ResetBindings(false);
       }
-      else if (S88ControlCount.Value > CommandStation.Instance.ext88.ext88Modules.Count)
+      while (S88ControlCount.Value > CommandStation.Instance.ext88.ext88Modules.Count)
       {
         // The first module gets base 200, and each later one gets the previous base plus 8.
         int newBase = CommandStation.Instance.ext88.ext88Modules.Count == 0 ?

@@ -214,6 +214,19 @@ namespace TELNOTEC.Tests
             Assert.Equal(new[] { "DR.C:E88 MC 48" }, Lines("DR.C:E88 MC "));
             foreach (string module in new[] { "0 MT 0 MB 299 CO 15 0 15 0", "1 MT 0 MB 199 CO 3 0 7 1", "2 MT 0 MB 207 CO 15 0 15 0" })
                 Assert.True(Logged("DR.C:E88 MO " + module), module);
+            Forget();
+            Ui(delegate
+            {
+                // A count typed as a jump, 3 to 5: two modules are added at the end, each 8 above the last.
+                NumericUpDown count = Get<NumericUpDown>(window, "S88ControlCount");
+                count.Select();
+                count.Controls.OfType<TextBox>().Single().Text = "5";
+                grid.Select();
+                Click(window, "Apply_Button");
+            });
+            Until(() => Lines("DR.C:E88 MO ").Length == 80, "the five control modules to reach the unit");
+            Assert.Equal(new[] { "DR.C:E88 MC 80" }, Lines("DR.C:E88 MC "));
+            Assert.True(Logged("DR.C:E88 MO 4 MT 0 MB 223 CO 15 0 15 0"));
         }
 
         [Fact]

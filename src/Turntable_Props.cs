@@ -7,8 +7,8 @@ namespace TELNOTEC {
 
     /// <summary>
     /// Settings dialog for the turntable. It is bound to CommandStation.Instance.tt and writes that
-    /// setup to the registry and over the COM port. undoConfig holds the last saved setup, which is
-    /// used to roll back edits that were cancelled.
+    /// setup to the registry and over the COM port. undoConfig holds the setup loaded at start, then
+    /// the last saved one, which is used to roll back edits that were cancelled.
     /// </summary>
     public class Turntable_Props : PropertyForm {
         private IContainer components = null;
@@ -25,6 +25,7 @@ namespace TELNOTEC {
             InitializeComponent();
             CommandStation.Instance.PropertyChanged += Instance_PropertyChanged;
             TurntableBindingSource.Add(CommandStation.Instance.tt);
+            undoConfig = CommandStation.Instance.tt.ToString();
             TurntablePanel.ExpandButton.CheckedChanged += ExpandButton_CheckedChanged;
             TurntablePanel.Visible = true;
         }
@@ -212,8 +213,8 @@ namespace TELNOTEC {
         }
 
         public override void LoadFromTELNOTEC() {
-            // On the first load there is no snapshot yet, so the current setup becomes the undo
-            // point and nothing is restored.
+            // The constructor takes the first snapshot, so even the first Cancel restores it. Only
+            // if that failed does a load take it here, and then nothing is restored.
             if (string.IsNullOrEmpty(undoConfig)) {
                 undoConfig = CommandStation.Instance.tt.ToString();
             }

@@ -480,6 +480,19 @@ namespace TELNOTEC.Tests
             Turntable_Props window = null;
             Ui(delegate
             {
+                // The first Cancel, with no Apply before it, restores the setup loaded at start.
+                window = EditTurntable(TurntablePictureBox.ControllerType.Profi_5000);
+                window.TurntablePanel.TabPages.SelectedIndex = 0;
+                NumericUpDown baseAddress = Get<NumericUpDown>(Get<TurnTableGeneral>(window.TurntablePanel, "GeneralExpander"), "BaseAddress");
+                baseAddress.Select();
+                baseAddress.Controls.OfType<TextBox>().Single().Text = "305";
+                Get<Button>(window, "Cancel_Button").Select();
+                Assert.Equal(305, cs.tt.TurnoutBaseAddres);
+                Click(window, "Cancel_Button");
+                Assert.Equal(200, cs.tt.TurnoutBaseAddres);
+            });
+            Ui(delegate
+            {
                 window = EditTurntable(TurntablePictureBox.ControllerType.Profi_5052);
                 window.TurntablePanel.SelectedIndex = 0;
                 Click(window, "RemoveButton");

@@ -382,7 +382,8 @@ namespace TELNOTEC
 
     private void S88ControlCount_ValueChanged(object sender, EventArgs e)
     {
-      // Each pass removes or adds one module, always at the end of the list, until the list holds the count.
+      // Each pass removes or adds one module, always at the end of the list, until the list holds
+      // the count.
       while (S88ControlCount.Value < CommandStation.Instance.ext88.ext88Modules.Count)
       {
         CommandStation.Instance.ext88.ext88Modules.RemoveAt(CommandStation.Instance.ext88.ext88Modules.Count - 1);

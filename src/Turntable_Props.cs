@@ -222,8 +222,10 @@ namespace TELNOTEC {
                 TurnTable restoredTT = CommandStation.Instance.tt.FromString(undoConfig);
                 if (restoredTT!=null) {
                     ((ISupportInitialize)TurntablePanel.TurnTable).BeginInit();
-                    CommandStation.Instance.tt = restoredTT;
+                    // The picture gets the restored exits first, as the panel refills its rows from
+                    // them when tt changes.
                     TurntablePanel.TurnTable.ExitEntries = restoredTT.ExitEntries;
+                    CommandStation.Instance.tt = restoredTT;
                     ((ISupportInitialize)TurntablePanel.TurnTable).EndInit();
                 }
             }

@@ -470,6 +470,12 @@ namespace TELNOTEC.Tests
                     Assert.Equal(int.Parse(digit), at15.Position);
                 }
                 Assert.True(window.IsDirty);
+                // A Cancel that restores a removed exit: each row holds the exit that the model holds.
+                window.TurntablePanel.SelectedIndex = 0;
+                Click(window, "RemoveButton");
+                Click(window, "Cancel_Button");
+                Assert.Equal(16, cs.tt.ExitEntries.Count);
+                Assert.Equal(cs.tt.ExitEntries, Get<TableLayoutPanel>(window.TurntablePanel, "ExitEntriesTableLayout").Controls.Cast<ExitEntry_Panel>().Select(panel => panel.ExitEntry));
             });
         }
 
